@@ -1,0 +1,27 @@
+using FenlaVio.Opc.Hard;
+using Alvavio.Opc;
+
+namespace FenlaVio.Opc.HDA
+{
+	/// <summary>
+	/// Supplies the aggregate list the server advertises.
+	/// </summary>
+	public interface IOpcHdaAggregatesStorage
+	{
+		HdaAggregate[] Aggregates
+		{
+			get;
+		}
+	}
+
+	/// <summary>
+	/// Supplies the item attribute list the server advertises.
+	/// </summary>
+	public interface IOpcHdaAttributesStorage
+	{
+		ItemAttribute[] Attributes
+		{
+			get;
+		}
+	}
+}

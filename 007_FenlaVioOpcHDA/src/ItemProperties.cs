@@ -1,0 +1,6 @@
+using Alvavio.Opc;
+using FenlaVio.Opc.Hard;
+
+namespace FenlaVio.Opc.HDA
+{
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+
+namespace JalveVex.Windows.Actions.Internals
+{
+	/// <summary>
+	/// Useful for any ComponentActionLink inheritors.
+	/// Links System.Windows.Forms.ToolBarButton Click event to OnClick() method.
+	/// </summary>
+    public class ToolBarButtonActionLink : ComponentActionLink
+	{
+        protected ToolBarButtonActionLink(ToolBarButton toolBarButton, Action action)
+            : base(toolBarButton, action)
+		{
+			// Click events come from the parent ToolBar, so the button must already be on a
+			// toolbar when the link is created.
+			ToolBarButton.Parent.ButtonClick += new ToolBarButtonClickEventHandler(ToolBarButtonClick);
+		}
+
+        protected override void Dispose(bool disposing)
+        {
+            // The button may have left its toolbar, so the handler is detached only while a parent
+            // exists.
+            if (disposing && ToolBarButton.Parent != null)
+            {
+                ToolBarButton.Parent.ButtonClick -= new ToolBarButtonClickEventHandler(ToolBarButtonClick);
+            }
+
+            base.Dispose (disposing);
+        }
+
+        protected override void UpdateComponent()
+        {
+            // NoToolText shows an image-only button with no caption.
+            if ((Action.AppearanceOptions & ActionAppearanceOptions.NoToolText) == ActionAppearanceOptions.NoToolText)
+                ToolBarButton.Text = String.Empty;
+            else
+                ToolBarButton.Text = Action.Text;
+
+            ToolBarButton.Enabled = Action.GetEnabled();
+            ToolBarButton.Visible = Action.Visible;
+            ToolBarButton.ImageIndex = Action.ImageIndex;
+            ToolBarButton.Pushed = Action.Checked;
+            ToolBarButton.ToolTipText = Action.ToolTipText;
+        }		
+
+        public ToolBarButton ToolBarButton
+        {
+            get
+            {
+                return (ToolBarButton) Target;
+            }
+        }
+
+        private void ToolBarButtonClick(object sender, ToolBarButtonClickEventArgs e)
+        {
+            // The toolbar fires for all of its buttons, so only clicks on this button run the
+            // action.
+            if (e.Button == ToolBarButton)
+                OnClick();
+        }
+
+		virtual protected void OnClick()
+		{
+			OnExecute();
+		}
+	}
+}

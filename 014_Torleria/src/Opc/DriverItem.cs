@@ -1,0 +1,327 @@
+using System;
+using System.Windows.Forms;
+
+using InSAT.OPC;
+using InSAT.MasterOpc.Common;
+using Torleria.Opc.Pyramid;
+
+namespace Torleria.Opc
+{
+	/// <summary>
+	/// Driver item element implementation
+	/// </summary>
+	internal class DriverItem: DriverElement, IRuntimeElement
+	{
+        /// <summary>
+        /// E_FAIL is the standard COM generic-failure HRESULT and is returned for failed reads and
+        /// history requests.
+        /// </summary>
+        private const int E_FAIL = unchecked((int)0x80004005);
+        private const int OPC_E_BADRIGHTS = unchecked((int)0xC0040006);
+
+        private Torleria.Service.TimeWatcher _timerSpySend;
+        public TimeSpan          _ParentSubscribePeriod;
+        public BasicDevice       _device;
+        public IReadAnswer       _reading;
+        public IWriteAnswer      _writing;
+        public ItemAttributes    _iAttr;
+        public IServices         _Services;
+        public OpcValue          _LastVal;
+        private OpcValue         _PrevVal;
+        public DateTime          _LastAskedTime;
+        public Object            _Val4Write;
+
+        /// <summary>
+        /// Copies the required item properties into a new ItemAttributes. A missing property throws
+        /// a UserException. Connection elements return defaults without reading any properties.
+        /// </summary>
+        public ItemAttributes SetItemAttributese(IElementOptions options)
+        {
+            IProperty val = null;
+            ItemAttributes ITM = new ItemAttributes(this);
+
+            if (options.Kind == KindItems.KindConnection)
+                return ITM;
+
+            //ID
+			val = options.Properties.Find("ID");
+            if (val == null)
+            {
+                string strError = String.Format("Не найдено обязательное свойство \"ID\" для элемента {0}", options.Kind);
+                throw new UserException(strError, _Services);
+            }
+            // These are unboxing casts, so a property whose stored type differs from the cast
+            // throws InvalidCastException.
+            ITM._ID = (int)val.Value;
+
+            //Type
+            val = options.Properties.Find("Type");
+            if (val == null)
+            {
+                string strError = String.Format("Не найдено обязательное свойство \"Type\" для элемента {0}", options.Kind);
+                throw new UserException(strError, _Services);
+            }
+            ITM._Type = (ItemAttributes.ItemType)(int)(val.Value);
+
+            //SubType
+            val = options.Properties.Find("SubType");
+            if (val == null)
+            {
+                string strError = String.Format("Не найдено обязательное свойство \"SubType\" для элемента {0}", options.Kind);
+                throw new UserException(strError, _Services);
+            }
+            ITM._SubType = (ItemAttributes.ItemType)(int)(val.Value);
+
+            //ReadOnly
+            val = options.Properties.Find("ReadOnly");
+            if (val == null)
+            {
+                string strError = String.Format("Не найдено обязательное свойство \"ReadOnly\" для элемента {0}", options.Kind);
+                throw new UserException(strError, _Services);
+            }
+            ITM._ReadOnly = (int)(val.Value);
+
+            //NonStatic
+            val = options.Properties.Find("NonStatic");
+            if (val == null)
+            {
+                string strError = String.Format("Не найдено обязательное свойство \"NonStatic\" для элемента {0}", options.Kind);
+                throw new UserException(strError, _Services);
+            }
+            ITM._NonStatic = (int)(val.Value);
+
+            //IsPar
+            val = options.Properties.Find("IsPar");
+            if (val == null)
+            {
+                string strError = String.Format("Не найдено обязательное свойство \"IsPar\" для элемента {0}", options.Kind);
+                throw new UserException(strError, _Services);
+            }
+            ITM._IsPar = (int)(val.Value);
+
+            //ListMember
+            val = options.Properties.Find("ListMember");
+            if (val == null)
+            {
+                string strError = String.Format("Не найдено обязательное свойство \"ListMember\" для элемента {0}", options.Kind);
+                throw new UserException(strError, _Services);
+            }
+            ITM._ListMember = (string)(val.Value);
+
+            //ArraySize
+            val = options.Properties.Find("ArraySize");
+            if (val == null)
+            {
+                string strError = String.Format("Не найдено обязательное свойство \"ArraySize\" для элемента {0}", options.Kind);
+                throw new UserException(strError, _Services);
+            }
+            ITM._ArraySize = (int)(val.Value);
+
+            return ITM;
+        }
+
+        /// <summary>
+        /// Called from the spy timer. A zero subscribe period means the item is not subscribed, so
+        /// nothing is sent.
+        /// </summary>
+        public void TimerSpySend(DateTime now)
+        {
+            if (_ParentSubscribePeriod == TimeSpan.Zero)
+                return;
+            
+
+            //Считаем значение и время последнего опроса
+            _LastVal = _device.GetOpcValueByItem(this);
+            //Сравним с предыдущим
+            Boolean eq = false;
+            // eq becomes true when the value differs from the one last sent. Arrays differ on a
+            // length mismatch or on the first unequal element. Scalars also differ when quality
+            // changes. Array quality is not compared.
+            if (_LastVal.Value.GetType().IsArray)
+            {
+                if (_PrevVal.Value.GetType().IsArray)
+                {
+                    // The cast needs object[] specifically, so a typed array such as int[] would
+                    // throw here.
+                    object[] A = (object[])_LastVal.Value;
+                    object[] B = (object[])_PrevVal.Value;
+
+                    if (A.Length != B.Length)
+                    {
+                        eq = true;
+                    }
+                    else
+                    {
+                        for (int i = 0; i < A.Length; i++)
+                        {
+                            if (!A[i].Equals(B[i]))
+                            {
+                                eq = true;
+                                break;
+                            }
+                        }
+                    }
+                }
+                else
+					eq = true;
+            }
+            else
+            {
+                if ((!_LastVal.Value.Equals(_PrevVal.Value)) || (!_LastVal.Quality.Equals(_PrevVal.Quality)))
+                    eq = true;
+            }
+            
+			if (eq)
+                UpdateValueToolkit();
+        }
+
+        //Сообщить тулкиту об изменении текущего значения элемента
+        public void UpdateValueToolkit()
+        {
+            _callback.OnData(GetLastSimple());
+            return;
+        }
+
+        //Преобразовать и передать данные
+        public OpcValue GetLastSimple()
+        {
+            // Recording _PrevVal here makes every sent value the baseline for the next change
+            // check.
+            _PrevVal = _LastVal;
+
+            // The timestamp is converted to UTC before being handed to the host.
+            OpcValue gOpcVal = new OpcValue(_LastVal.Value, _LastVal.Quality, _LastVal.Time.ToUniversalTime());
+            return gOpcVal;
+        }
+
+        /// <summary>
+        /// Splits an array value into one OpcValue per element, sharing the quality and UTC time.
+        /// </summary>
+        public OpcValue[] GetLastMulty()
+        {
+            _PrevVal = _LastVal;
+
+            object[] A = (object[])_LastVal.Value;
+            OpcValue[] gOpcVal = new OpcValue[A.Length];
+            for (int i = 0; i < gOpcVal.Length; i++)
+            {
+                gOpcVal[i] = new OpcValue(A[i], _LastVal.Quality, _LastVal.Time.ToUniversalTime());
+            }
+
+            return gOpcVal;
+        }
+
+        public override void OnTimer()
+		{
+            if (_timerSpySend != null)
+                _timerSpySend.OnTick();
+		}
+
+        //Прислать данные для записи
+        public void Write(Object value, IWriteAnswer writing)
+        {
+            // The answer sink is stored before the device call so the device can complete it
+            // asynchronously. A result below 1 is answered immediately with OPC_E_BADRIGHTS, and
+            // the sink is cleared.
+            if (writing == null)
+                throw new ArgumentNullException("writing");
+
+            _writing = writing;
+            int code = _device.Write(this, value);
+            if (code < 1)
+            {
+                writing.OnWrite(OPC_E_BADRIGHTS);
+                _writing = null;
+            }
+
+            return;
+        }
+
+        //Запрос на чтение
+        public void Read(IReadAnswer reading)
+        {
+            // A device result below 1 fails the read at once with E_FAIL. Otherwise the device
+            // later triggers UpdateSimpleRead.
+            _reading = reading;
+            int code = _device.Read(this);
+            if (code < 1)
+            {
+                reading.OnRead(E_FAIL);
+                _reading = null;
+            }
+
+            return;
+        }
+
+        //Ответить на запрос по чтению
+        public void UpdateSimpleRead()
+        {
+            // Answers a pending read only once. Clearing _reading makes repeated device callbacks
+            // harmless.
+            if (_reading != null)
+            {
+                _LastVal = _device.GetOpcValueByItem(this);
+
+                _reading.OnRead(GetLastSimple());
+                _reading = null;
+            }
+        }
+
+        //Ответить на запросо по записи
+        public void UpdateSimpleWrite(int Code)
+        {
+            // Completes a pending write with the device's code, at most once per request.
+            if (_writing != null)
+            {
+                _writing.OnWrite(Code);
+                _writing = null;
+            }
+        }
+
+        public void UpdateHistoryRead(OpcValue[] values, IHistorianReadAnswer historyReading)
+        {
+            throw new UserException("Функция не должна была вызываться! (UpdateHistoryRead)", _Services);
+        }
+
+        public override IDriverElement AddChild(IElementOptions options, IItemCallback callback)
+        {
+            ThrowNoImpl("AddChild");
+            return null;
+        }
+
+        //Событие срабатывает, когда Тулкиту потребуются данные из драйвера
+        public void OnChange()
+        {
+            // The new period is pushed to the device before the spy timer is retuned, and then the
+            // current value is sent immediately.
+            _ParentSubscribePeriod = this._callback.SubscribePeriod;
+            _device.ChangeSubscribeInterval(this,_ParentSubscribePeriod);
+
+            if (_timerSpySend != null)
+                _timerSpySend.Interval = this._ParentSubscribePeriod;
+
+            //Сразу посылаем значение если оно есть
+            //Иначе - ответит устройство
+            _LastVal = _device.GetOpcValueByItem(this);
+            UpdateValueToolkit();
+            return; 
+        }
+
+        private void ThrowNoImpl(string funcName)
+        {
+            throw new UserException(String.Format("Метод DriverItem.{0} не имеет реализации и не должен был вызываться ", funcName), _Services);
+        }
+
+        // IRuntimeElement Members
+        public IHistoricAdvising Advise(DateTime startTime, IHistoricAdviseAnswer answer)
+        {
+			answer.OnRead( E_FAIL );
+            return null;
+        }
+
+        public void Read(DateTime startTime, DateTime endTime, InSAT.MasterOpc.Common.IHistorianReadAnswer answer)
+        {
+			answer.OnRead(E_FAIL);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+
+namespace Torleria.Opc.Vkt7
+{
+    /// <summary>
+    /// Untyped list of TDataRecord entries; GetAt casts, so adding only through Add keeps the types
+    /// right.
+    /// </summary>
+    class DataRecordArray
+    {
+
+        private ArrayList _attrArray = new ArrayList();	// attributes
+
+        public DataRecordArray()
+        {
+
+        }
+        //стандартные методы массива. контейнера.
+        public void Add(TDataRecord attr)
+        {
+            _attrArray.Add(attr);
+        }
+
+        public TDataRecord GetAt(int pos)
+        {
+            if (pos >= this._attrArray.Count || pos < 0)
+            {
+                throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
+            }
+            return (TDataRecord)this._attrArray[pos];
+        }
+        public void SetAt(int pos, TDataRecord item)
+        {
+            if (pos >= this._attrArray.Count || pos < 0)
+            {
+                throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
+            }
+            this._attrArray[pos] = item;
+
+        }
+        public int GetCount()
+        {
+            return this._attrArray.Count;
+        }
+
+        public void Remove(TDataRecord d)
+        {
+            // Removes the first entry equal to d, by reference; nothing happens if it is absent.
+            this._attrArray.Remove(d);
+        }
+
+        public void Clear()
+        {
+            this._attrArray.Clear();
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.IO;
+
+using InSAT.MasterOpc.Common;
+
+namespace Torleria.Opc.Vkt7
+{
+	internal class DriverFactory : IDriverFactory
+	{
+		private IServices _Services = null;
+
+		public DriverFactory()
+		{
+		  Trace.WriteLine("Создается фабрика драйвера");
+		}
+
+		public IDescriptionGenerator CreateGenerator()
+		{
+		  return new DescriptionGenerator();
+		}
+
+		/// <summary>
+		/// The Services property must be set before this call, otherwise the logger access throws.
+		/// </summary>
+		public IDriver CreateDriver()
+		{
+		  _Services.Logger.AddMessage( "Создается новый драйвер" );
+		  try
+		  {
+		    return new MainDriver( _Services );
+		  }
+		  finally
+		  {
+		    // Runs in finally, so "created" is logged even if the MainDriver constructor throws.
+		    _Services.Logger.AddMessage("Драйвер создан");
+		  }
+		}
+
+		public IServices Services
+		{
+		  get
+		  {
+		    return _Services;
+		  }
+		  set
+		  {
+		    _Services = value;
+		  }
+		}
+	}
+
+  internal class DescriptionGenerator : IDescriptionGenerator
+  {
+    public DescriptionGenerator()
+    {
+    }
+        
+    //----------------------------------------
+    private static Stream GetResourceStream(Type type, string filename)
+    {
+      // Looks up the resource by the namespace of the given type plus the file name; the result is
+      // null if it is not embedded.
+      Stream stream = type.Assembly.GetManifestResourceStream(type, filename);
+      return stream;
+    }
+
+    public string Description
+    {
+      get
+      {
+            // The driver description is the embedded Config.xml returned as one string.
+            string file = "Config.xml";
+            Stream resourcesStream = GetResourceStream(typeof(DescriptionGenerator), file);
+            using (StreamReader stmRdr = new StreamReader(resourcesStream))
+            {
+              return stmRdr.ReadToEnd();  // считали из файла
+            }
+      }
+    }
+  }
+}
