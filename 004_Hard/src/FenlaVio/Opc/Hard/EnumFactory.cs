@@ -1,5 +1,4 @@
 using FenlaVio.Opc.Hard;
-using FenlaVio.Library.Extensions;
 
 namespace FenlaVio.Opc.Hard
 {

@@ -1,10 +1,11 @@
 using FenlaVio.Opc.Hard;
-using FenlaVio.Library.Extensions;
 
 namespace FenlaVio.Opc.Hard
 {
 	public partial class OpcServerHlp
 	{
+		private const int OPCHARD_LOCALE_COUNT = 21;
+
 		private const int LOCALE_SYSTEM_DEFAULT = 0x0800;
 
 		private const int LANG_NEUTRAL = 0x00;

@@ -1,0 +1,2 @@
+// Parallel Windows Forms tests crash libgdiplus.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
