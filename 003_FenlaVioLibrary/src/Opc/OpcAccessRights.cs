@@ -1,6 +1,7 @@
 namespace FenlaVio.Library.Opc {
 	using System;
 	using System.ComponentModel;
+	using DisplayNameAttribute = FenlaVio.Library.DisplayNameAttribute;
 
 	[Flags, TypeConverter(typeof(LocalizedEnumConverter))]
 	public enum OpcAccessRights {

@@ -1,6 +1,7 @@
 namespace FenlaVio.Library.Opc {
 	using System;
 	using System.ComponentModel;
+	using DisplayNameAttribute = FenlaVio.Library.DisplayNameAttribute;
 
 	/// <summary>
 	/// Values are the standard OPC DA property IDs. Only the group starts are explicit and the rest
