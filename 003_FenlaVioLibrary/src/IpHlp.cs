@@ -5,10 +5,10 @@ namespace FenlaVio.Library
 {
     public class IpHlp
     {
-        // converting to int64
+        // converting to int64 (0..0xFFFFFFFF: the uint cast keeps 128.0.0.0 and above positive)
         public static Int64 Ip2Long(IPAddress addr)
         {
-            return IPAddress.NetworkToHostOrder((int)addr.Address);
+            return (uint)IPAddress.NetworkToHostOrder((int)addr.Address);
         }
 
         // converting back from int64

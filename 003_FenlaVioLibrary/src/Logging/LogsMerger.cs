@@ -14,7 +14,9 @@ namespace FenlaVio.Library.Logging
 		static public void MergeTempFiles(string tempFilesSearchPattern, string archiveFileName, string directoryPath)
 		{
 			string[] fileNames;
-			fileNames = Directory.GetFiles(directoryPath, tempFilesSearchPattern);
+			// Names only: GetFiles returns paths that already start with directoryPath, and a relative
+			// directoryPath would be doubled by the Path.Combine calls below.
+			fileNames = Array.ConvertAll<string, string>(Directory.GetFiles(directoryPath, tempFilesSearchPattern), Path.GetFileName);
 			System.Collections.ArrayList arrList = new System.Collections.ArrayList(fileNames);
 			
 			// Appended in descending name order; when the tick strings have equal length, that
