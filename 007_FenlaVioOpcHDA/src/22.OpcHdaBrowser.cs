@@ -5,7 +5,7 @@ using FenlaVio.Library.Registrators;
 using FenlaVio.Opc.Hard;
 using FenlaVio.OpcServer;
 
-using Insat.Opc;
+using InSAT.OPC;
 
 namespace FenlaVio.Opc.HDA
 {
@@ -58,7 +58,7 @@ namespace FenlaVio.Opc.HDA
 			return s;
 		}
 		/// <summary>
-		/// Directions other than Up, Down and To leave the position unchanged.
+		/// Directions other than Up, Down and Direct leave the position unchanged.
 		/// </summary>
 		public void ChangeBrowsePosition( OpcHdaBrowseDirection direction, string str )
 		{
@@ -70,7 +70,7 @@ namespace FenlaVio.Opc.HDA
 				case OpcHdaBrowseDirection.Down:
 					navigator.MoveDown( str );
 					break;
-				case OpcHdaBrowseDirection.To:
+				case OpcHdaBrowseDirection.Direct:
 					navigator.MoveDirect( str );
 					break;
 			}
@@ -169,7 +169,7 @@ namespace FenlaVio.Opc.HDA
 			private bool IsStackEmpty{ get{ return parents.Count < 1; } }
 		}
 		/// <summary>
-		/// Turns browse results into names by browse type; Item and Leaf both keep every non-group
+		/// Turns browse results into names by browse type; Items and Leaf both keep every non-group
 		/// item.
 		/// </summary>
 		public class ItemsFilter
@@ -185,7 +185,7 @@ namespace FenlaVio.Opc.HDA
 					case OpcHdaBrowseType.Flat:
 						appropriator = new IsFlat();
 						break;
-					case OpcHdaBrowseType.Item:
+					case OpcHdaBrowseType.Items:
 						appropriator = new IsItem();
 						break;
 					case OpcHdaBrowseType.Leaf:

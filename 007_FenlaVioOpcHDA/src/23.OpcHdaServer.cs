@@ -13,7 +13,7 @@ using FenlaVio.Library.Registrators;
 using FenlaVio.OpcServer;
 
 using MasterOpc.Engine;
-using Insat.Opc;
+using InSAT.OPC;
 
 namespace FenlaVio.Opc.HDA
 {

@@ -6,8 +6,8 @@ namespace FenlaVio.Opc.HDA
 	using System.Runtime.InteropServices;
 	using FenlaVio.Library;
 	using FenlaVio.Opc.Hard;
-	using Alvavio.Opc;
-	using Win32;
+	using InSAT.OPC;
+	using FenlaVio.Library.Win32;
 	using FenlaVio.Opc.HDA;
 
 	/// <summary>

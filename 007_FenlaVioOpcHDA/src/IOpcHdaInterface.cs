@@ -1,5 +1,5 @@
 using FenlaVio.Opc.Hard;
-using Alvavio.Opc;
+using InSAT.OPC;
 
 namespace FenlaVio.Opc.HDA
 {

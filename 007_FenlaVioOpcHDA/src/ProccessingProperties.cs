@@ -1,4 +1,4 @@
-using Alvavio.Opc;
+using InSAT.OPC;
 using FenlaVio.Opc.Hard;
 
 namespace FenlaVio.Opc.HDA

@@ -1,4 +1,4 @@
-using Alvavio.Opc;
+using InSAT.OPC;
 using FenlaVio.Library.Com;
 using FenlaVio.Library;
 using FenlaVio.Opc.Hard;

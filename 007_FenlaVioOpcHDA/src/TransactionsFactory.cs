@@ -1,6 +1,6 @@
 using System;
 using FenlaVio.Opc.HDA;
-using Alvavio.Opc;
+using InSAT.OPC;
 namespace FenlaVio.Opc.HDA
 {
 	using System;

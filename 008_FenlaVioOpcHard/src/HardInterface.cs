@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Collections;
 using System.Runtime.InteropServices;
 
-using Insat.Opc;
+using InSAT.OPC;
 
 using FenlaVio.Library.Com;
 using FenlaVio.Library.Opc;
@@ -221,12 +221,12 @@ namespace FenlaVio.Opc.Hard
 		/// Defaults to the enum's zero value with empty strings, so an unset aggregate has no null
 		/// name or description.
 		/// </summary>
-		public Insat.Opc.Aggregate Id = 0;
+		public InSAT.OPC.Aggregate Id = 0;
 		public string Name = string.Empty;
 		public string Description = string.Empty;
 
 		public HdaAggregate() {}
-		public HdaAggregate(Insat.Opc.Aggregate id, string name, string description) {
+		public HdaAggregate(InSAT.OPC.Aggregate id, string name, string description) {
 			Id = id;
 			Name = name;
 			Description = description;
@@ -292,7 +292,7 @@ namespace FenlaVio.Opc.Hard
 
 			for (int i = 0; i < n; ++i) {
 				// The enum is stored as its int value, so Ids carry the raw numeric codes of
-				// Insat.Opc.Aggregate.
+				// InSAT.OPC.Aggregate.
 				ids[i] = (int)aggregArray[i].Id;
 				names[i] = aggregArray[i].Name;
 				descs[i] = aggregArray[i].Description;

@@ -1,9 +1,7 @@
 using FenlaVio.Opc.Hard;
 
-using FenlaVio.Library.Die;
 using FenlaVio.Library.Opc;
 using FenlaVio.Library.Com;
-using FenlaVio.Library.Factory;
 
 namespace FenlaVio.Opc.Hard
 {

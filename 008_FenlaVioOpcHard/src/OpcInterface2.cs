@@ -1,16 +1,10 @@
 using System;
 
-using Insat.Opc;
+using InSAT.OPC;
 
-using _InSATOpcDataHandle = Insat.Opc.OpcDataHandle;
-using _InSATAttribute = Insat.Opc.Attribute;
-using _InSATDataValue = Insat.Opc.DataValue;
 
 using FenlaVio.Library.Com;
-using FenlaVio.Library.Delegates;
-using FenlaVio.Library.Die;
 using FenlaVio.Library.Opc;
-using FenlaVio.Library.Factory;
 
 namespace FenlaVio.Opc.Hard
 {
@@ -209,7 +203,7 @@ namespace FenlaVio.Opc.Hard
 		ReadOpcHdaItems ReadRaw(DateTime startTime, DateTime endTime,
 			int numValues, bool bounds, int[] serverItems);
 		ReadOpcHdaItems ReadProcessed(DateTime startTime, DateTime endTime,
-			TimeSpan ResampleInterval, int[] servers, Insat.Opc.Aggregate[] aggregates);
+			TimeSpan ResampleInterval, int[] servers, InSAT.OPC.Aggregate[] aggregates);
 		ReadOpcHdaItems ReadAtTime(DateTime[] timeStamps, int[] serverItems);
 		ReadOpcHdaModifiedItems ReadModified(DateTime startTime, DateTime endTime,
 			int numValues, int[] serverItems);
@@ -232,13 +226,13 @@ namespace FenlaVio.Opc.Hard
 		CancelIdResults AdviseRaw(int transactionId, DateTime startTime,
 				TimeSpan updateInterval, int[] serverItems);
 		CancelIdResults ReadProcessed(int transactionId, DateTime startTime, DateTime endTime,
-				TimeSpan resampleInterval, int[] serverItems, Insat.Opc.Aggregate[] aggregates);
+				TimeSpan resampleInterval, int[] serverItems, InSAT.OPC.Aggregate[] aggregates);
 
 		/// <summary>
 		/// numIntervals sets how many resample intervals each update covers.
 		/// </summary>
 		CancelIdResults AdviseProcessed(int transactionId, DateTime startTime,
-				TimeSpan resampleInterval, int[] serverItems, Insat.Opc.Aggregate[] aggregates,
+				TimeSpan resampleInterval, int[] serverItems, InSAT.OPC.Aggregate[] aggregates,
 				int numIntervals);
 		CancelIdResults ReadAtTime(int transactionId, DateTime[] timeStamps, int[] serverItems);
 		CancelIdResults ReadModified(int transactionId, DateTime startTime, DateTime endTime,

@@ -2,12 +2,10 @@ using System;
 
 using FenlaVio.Opc.Hard;
 
-using Insat.Opc;
+using InSAT.OPC;
 
-using FenlaVio.Library.Die;
 using FenlaVio.Library.Opc;
 using FenlaVio.Library.Com;
-using FenlaVio.Library.Factory;
 
 namespace FenlaVio.Opc.Hard
 {

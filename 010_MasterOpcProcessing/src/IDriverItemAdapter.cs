@@ -1,4 +1,4 @@
-using AlvaVio.MasterOpc.Common;
+using InSAT.MasterOpc.Common;
 using System;
 
 namespace MasterOpc.Processing

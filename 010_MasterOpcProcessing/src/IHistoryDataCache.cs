@@ -1,5 +1,5 @@
 using FenlaVio.Opc.Hard;
-using AlvaVio.OPC;
+using InSAT.OPC;
 using System;
 
 namespace MasterOpc.Processing
