@@ -96,8 +96,7 @@ namespace FenlaVio.Opc.HDA
 			public System.Collections.Stack parents = new System.Collections.Stack();			
 			public IBrowseTreeSpace TreeSpace{ get { return tree; } }
 			/// <summary>
-			/// The stack is reset to one entry, so a later MoveUp pops back to the root rather than
-			/// to the real parent.
+			/// The stack is reset to one entry; a later MoveUp searches the tree for the real parent.
 			/// </summary>
 			public void MoveDirect( string fullName )
 			{
@@ -120,14 +119,15 @@ namespace FenlaVio.Opc.HDA
 				throw new ArgumentException(string.Format("у элемента {0} не найден дочерний элемент {1}", FullName, name ) );
 			}
 			/// <summary>
-			/// With an empty stack the parent is found by searching the whole tree from the root;
-			/// this throws when the current name is not found.
+			/// With at most one name on the stack (as after MoveDirect) the parent is found by
+			/// searching the whole tree from the root; this throws at the root.
 			/// </summary>
 			public void MoveUp()
 			{
-				if( IsStackEmpty )
+				if( parents.Count <= 1 )
 				{
 					string parent = GetParentRecurs("");
+					parents.Clear();
 					parents.Push( parent );
 				}
 				else parents.Pop();
@@ -142,9 +142,7 @@ namespace FenlaVio.Opc.HDA
 				{
 					if( item.FullName == FullName )
 						return parent;
-					// A subtree without a match throws from GetParentRecurs instead of returning
-					// null, so the search ends at the first branch that lacks the name.
-					string check = GetParentRecurs( item.FullName );
+					string check = FindParentRecurs( item.FullName );
 					if( check != null )
 						return check;
 				}
