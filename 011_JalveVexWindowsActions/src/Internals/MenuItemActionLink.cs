@@ -52,7 +52,7 @@ namespace JalveVex.Windows.Actions.Internals
             // The shortcut is written only at design time, and only when the action does not ask
             // to hide it.
             if (MenuItem.Site != null && MenuItem.Site.DesignMode && ((Action.AppearanceOptions & ActionAppearanceOptions.HideShortcut) != ActionAppearanceOptions.HideShortcut))
-                    MenuItem.Shortcut = Action.Shortcut.Keys;
+                    MenuItem.Shortcut = (Shortcut)Action.Shortcut.Keys;
 		}		
 	}
 }
