@@ -492,9 +492,9 @@ namespace JalveVex.Windows.Actions
 			if (index >= 0)
 			{
 				StringBuilder result = new StringBuilder(aText);
-				// Removes the '&' and the character after it, so "&File" gives "ile" in practice;
-				// only the first unescaped mnemonic is touched.
-				result.Remove(index, 2);
+				// Removes the '&' alone, so "&File" gives "File"; only the first unescaped mnemonic
+				// is touched.
+				result.Remove(index, 1);
 				return result.ToString();
 			}
 

@@ -27,7 +27,9 @@ namespace JalveVex.Windows.Actions.Internals
         {
             ActionCore._linkFactory = new ActionLinkFactory();
             ActionCore._executor = new ActionExecutor();
-            ActionCore._actionMessage = ActionCore.RegisterWindowMessage(ActionMessageString);
+            // Where USER32 lacks the entry point (Mono) the id is taken from the registered range.
+            try { ActionCore._actionMessage = ActionCore.RegisterWindowMessage(ActionMessageString); }
+            catch (EntryPointNotFoundException) { ActionCore._actionMessage = 0xC000; }
             // Constructing the registrar fills LinkFactory with the standard links, so LinkFactory
             // must already be assigned above.
             new StandardActionLinkRegistrar();
