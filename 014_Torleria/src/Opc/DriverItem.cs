@@ -32,6 +32,20 @@ namespace Torleria.Opc
         public Object            _Val4Write;
 
         /// <summary>
+        /// Reads the item's attributes and counts them in the device's list (the demo limit sums it).
+        /// The spy timer stays idle until OnChange gives it the subscribe period.
+        /// </summary>
+        public DriverItem(IElementOptions options, MainDriver driver, IItemCallback callback, BasicDevice device, IServices Services)
+            : base(options, driver, callback)
+        {
+            _device = device;
+            _Services = Services;
+            _iAttr = SetItemAttributese(options);
+            ((PyramidDevice)device)._attributesArrayAll.Add(_iAttr);
+            _timerSpySend = new Torleria.Service.TimeWatcher(_ParentSubscribePeriod, new Torleria.Service.TimeWatcher.CallbackDelegate(TimerSpySend));
+        }
+
+        /// <summary>
         /// Copies the required item properties into a new ItemAttributes. A missing property throws
         /// a UserException. Connection elements return defaults without reading any properties.
         /// </summary>

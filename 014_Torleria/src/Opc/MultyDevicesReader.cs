@@ -278,6 +278,9 @@ namespace Torleria.Opc
 			int returnResult = 0;
 			try
 			{
+				// Each module loads its libraries once, before the line is first opened.
+				for (int i = 0; i < _DevArray.GetCount(); i++)
+					((PyramidDevice)_DevArray.GetAt(i)).InitPyramidHelper();
 				Disconnect();
 				int	Port		= 0;
 				Object	objPortNumber = 1;
@@ -384,7 +387,7 @@ namespace Torleria.Opc
 			object TmpPortNumber = 0; 
 			// Errors from here on are not inside the try block, so they propagate as UserException
 			// to StartMainThread.
-			returnResult = (int)TmpDev._PyramidHelper.GetPtrOnCommPort( ref TmpPortNumber );
+			returnResult = (int)TmpDev._PyramidHelper.GetPtrOnCommPort( out TmpPortNumber );
 			if (returnResult != 0)
 			{
 				throw new UserException( (string)TmpDev._PyramidHelper.GetLastError(), _Services );

@@ -13,10 +13,10 @@ namespace Torleria.Opc.Pyramid
         private string _appPath = "";
         public DriverFactory()
         {
-            // The folder of the host executable. With no backslash in the path, the full path is
+            // The folder of the host executable. With no separator in the path, the full path is
             // kept.
             _appPath = System.Windows.Forms.Application.ExecutablePath;
-            int i = _appPath.LastIndexOf("\\");
+            int i = _appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             if(i != -1)
                 _appPath = _appPath.Substring(0, i);

@@ -73,6 +73,26 @@ namespace Torleria.Opc.Pyramid
 
         #region Methods
         /// <summary>
+        /// DeviceName is the device version whose description the device must find (Data\&lt;version&gt;.p2p).
+        /// The module's libraries are loaded later, by the reader thread before it opens the line.
+        /// </summary>
+        public PyramidDevice(IElementOptions options, MainDriver driver, IItemCallback callback, IServices Services, string DeviceName)
+            : base(options, driver, callback, Services)
+        {
+            _appPath = Application.StartupPath;
+            _DeviceVersion = DeviceName;
+
+            _attributesArrayAll = new ItemAttributesArray();
+            _SubscribeItems = new ItemAttributesArray();
+            _ReadItems = new ItemAttributesArray();
+            _WriteItems = new ItemAttributesArray();
+            _deviceConnected = new ManualResetEvent(false);
+
+            _PyramidModule = new PyramidModuleDlg();
+            _PyramidHelper = _PyramidModule._PyramidHelper;
+        }
+
+        /// <summary>
         /// Finalizer runs in no fixed order relative to other objects, so the lists it clears may
         /// already be finalized themselves.
         /// </summary>
@@ -343,7 +363,7 @@ namespace Torleria.Opc.Pyramid
 
             // The helper fills two result slots. The ListIndex member takes the first and every
             // other item takes the second; the plain "val" slot is overwritten and not used.
-            int reply = (int)_PyramidHelper.ReadItem(ItemID, ref val, ref protoVal1, ref protoVal2);
+            int reply = (int)_PyramidHelper.ReadItem(ItemID, out val, out protoVal1, out protoVal2);
 
             if (item._iAttr._ListMember != "ListIndex")
                 val = protoVal2;
@@ -922,7 +942,7 @@ namespace Torleria.Opc.Pyramid
 
             string strDeviceVersion = "";
             object deviceTypeValue = null, deviceVersionValue = null;
-            ret = (int)_PyramidHelper.GetDeviceVersion(ref deviceTypeValue, ref deviceVersionValue);
+            ret = (int)_PyramidHelper.GetDeviceVersion(out deviceTypeValue, out deviceVersionValue);
             switch (ret)
             {
                 case 0:
