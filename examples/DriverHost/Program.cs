@@ -16,6 +16,7 @@ namespace DriverHost
 	{
 		static TextWriter _out = Console.Out;
 		static Hashtable _elements = new Hashtable();
+		static ArrayList _subscribed = new ArrayList();
 		static ArrayList _advisings = new ArrayList();
 
 		[STAThread]
@@ -49,9 +50,8 @@ namespace DriverHost
 				return 1;
 			}
 			Print("started");
-			foreach (DictionaryEntry entry in _elements)
-				if (((Element)entry.Value).Subscribed)
-					((IRuntimeElement)((Element)entry.Value).Driver).OnChange();
+			foreach (IRuntimeElement element in _subscribed)
+				element.OnChange();
 
 			foreach (XmlNode node in config.DocumentElement.ChildNodes)
 				if (node is XmlElement && node.Name != "Element")
@@ -82,12 +82,6 @@ namespace DriverHost
 			throw new InvalidOperationException("No IDriverFactory in " + driver.Location);
 		}
 
-		class Element
-		{
-			public IDriverElement Driver;
-			public bool Subscribed;
-		}
-
 		/// <summary>
 		/// Adds each &lt;Element kind="..." name="..." [subscribe="hh:mm:ss"]&gt; below parent; a refused
 		/// element is printed with the driver's message and its children are skipped.
@@ -112,10 +106,9 @@ namespace DriverHost
 					continue;
 				}
 				Print(string.Format("{0} ({1}) added", name, e.GetAttribute("kind")));
-				Element element = new Element();
-				element.Driver = added;
-				element.Subscribed = period != TimeSpan.Zero && added is IRuntimeElement;
-				_elements[name] = element;
+				_elements[name] = added;
+				if (period != TimeSpan.Zero && added is IRuntimeElement)
+					_subscribed.Add(added);
 				AddChildren(added, e, name);
 			}
 		}
@@ -136,7 +129,7 @@ namespace DriverHost
 		static void Run(XmlElement op)
 		{
 			string name = op.GetAttribute("item");
-			Element element = (Element)_elements[name];
+			IDriverElement element = (IDriverElement)_elements[name];
 			HostAnswer answer = new HostAnswer(name, _out);
 			try
 			{
@@ -146,16 +139,16 @@ namespace DriverHost
 				switch (op.Name)
 				{
 					case "Read":
-						((IRuntimeElement)element.Driver).Read(answer);
+						((IRuntimeElement)element).Read(answer);
 						break;
 					case "Write":
-						((IRuntimeElement)element.Driver).Write(ElementProperty.Parse(op.GetAttribute("type"), op.GetAttribute("value")), answer);
+						((IRuntimeElement)element).Write(ElementProperty.Parse(op.GetAttribute("type"), op.GetAttribute("value")), answer);
 						break;
 					case "HistoryRead":
-						((IHistoricRuntimeElement)element.Driver).Read(DateTime.Parse(op.GetAttribute("start")), DateTime.Parse(op.GetAttribute("end")), answer);
+						((IHistoricRuntimeElement)element).Read(DateTime.Parse(op.GetAttribute("start")), DateTime.Parse(op.GetAttribute("end")), answer);
 						break;
 					case "Advise":
-						IHistoricAdvising advising = ((IHistoricRuntimeElement)element.Driver).Advise(DateTime.Parse(op.GetAttribute("start")), answer);
+						IHistoricAdvising advising = ((IHistoricRuntimeElement)element).Advise(DateTime.Parse(op.GetAttribute("start")), answer);
 						if (advising != null)
 							lock (_advisings)
 								_advisings.Add(advising);

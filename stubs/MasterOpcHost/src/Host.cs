@@ -155,8 +155,8 @@ namespace InSAT.MasterOpc.Common
 				return "null";
 			object v = value.Value;
 			string text = v is Array ? "[" + Join((Array)v) + "]" : Convert.ToString(v, CultureInfo.InvariantCulture);
-			return string.Format(CultureInfo.InvariantCulture, "{0} quality=0x{1:X2} {2} time={3:yyyy-MM-dd HH:mm:ss}",
-				text, (int)value.Quality, value.Quality, value.Time);
+			return string.Format(CultureInfo.InvariantCulture, "{0} quality=0x{1:X2} time={2:yyyy-MM-dd HH:mm:ss}",
+				text, (int)value.Quality, value.Time);
 		}
 
 		private static string Join(Array values)
