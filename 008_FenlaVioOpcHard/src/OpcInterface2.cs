@@ -2,7 +2,6 @@ using System;
 
 using InSAT.OPC;
 
-
 using FenlaVio.Library.Com;
 using FenlaVio.Library.Opc;
 
