@@ -23,7 +23,7 @@ namespace Torleria.Opc
     public IHistorianReadAnswer _HistorianSubscribeReading = null;
     public IHistoricAdviseAnswer _AdviseSubscribeReading = null;
     /// <summary>
-    /// Stays null unless set elsewhere, so OnTimer does nothing.
+    /// Created by the constructor; OnTimer ticks it.
     /// </summary>
     private TimeWatcher _timerSpySend = null;
 

@@ -245,7 +245,7 @@ namespace Torleria.Opc
                 {
                     if (m_QuitByUser == false)
                     {
-                        string rezultStr = dev._vkt7Helper.GetLastError();
+                        string rezultStr = (string)dev._vkt7Helper.GetLastError();
                         if (rezultStr.IndexOf("тайм-аут") != -1)
                             rezultStr = "Не удалось установить соединение!";
 
@@ -298,7 +298,7 @@ namespace Torleria.Opc
             {
                 if (m_QuitByUser == false)
                 {
-                    string rezultStr = dev._vkt7Helper.GetLastError();
+                    string rezultStr = (string)dev._vkt7Helper.GetLastError();
                     _Services.Logger.AddMessage(rezultStr);
                 }
             }

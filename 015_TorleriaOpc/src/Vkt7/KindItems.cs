@@ -5,8 +5,6 @@ namespace Torleria.Opc.Vkt7
 
     using InSAT.MasterOpc.Common;
     using InSAT.OPC;
-    using Torleria.Opc.Implementation;
-    using Torleria.Opc.Vkt7.VKT7MODULELib;
 
     #endregion using
 
