@@ -68,8 +68,16 @@ namespace DriverHost
 			lock (_advisings)
 				foreach (IHistoricAdvising advising in _advisings)
 					advising.Cancel();
-			driver.Stop();
-			driver.Dispose();
+			try
+			{
+				driver.Stop();
+				driver.Dispose();
+			}
+			catch (Exception e)
+			{
+				Print("Stop failed: " + e.GetType().Name + " " + e.Message);
+				return 1;
+			}
 			Print("stopped");
 			return 0;
 		}
