@@ -56,7 +56,7 @@ namespace Torleria.Opc
             if (loc_val.Quality != OpcQuality.BadCommFailure)
             {
                 OpcValue prop_val = new OpcValue(loc_val.Value, loc_val.Quality, loc_val.Time.ToUniversalTime());
-                _callback.OnData(loc_val);
+                _callback.OnData(prop_val);
                 _IsSended = true;
             }
         }

@@ -237,7 +237,7 @@ namespace Torleria.Opc
 
                 rezult = (int)(dev._vkt7Helper.Connect(TypeConnect,
                           Port, Speed, sInit, sModemPhone,
-                          DialMode, WaitCarrier, nInitLines, nInitLineTry, lHardwareToutInMS));
+                          DialMode, WaitCarrier, nInitLineTry, nInitLines, lHardwareToutInMS));
                 // A result below 1 means the connection failed. Errors are logged only when the
                 // stop was not requested by the user, and a timeout text is replaced by a plain
                 // message.

@@ -266,8 +266,8 @@ namespace Torleria.Opc.Vkt7
                 {
                     strValue._strValue[i] = "0";
                 }
-                // The point is replaced by a comma, and the value is then parsed with the current
-                // culture's number format.
+                // The point is replaced by a comma for the text; the value is parsed from it below
+                // whatever the machine's culture.
                 strValue._strValue[i] = strValue._strValue[i].Replace(".", ",");
             }
             if (Type == 46)
@@ -312,9 +312,9 @@ namespace Torleria.Opc.Vkt7
                
             {
                 double  val;
-                // Throws if the text is not a number in the current culture; the caller's catch
-                // then swallows the error and the values are left as they are.
-                val = double.Parse(strValue._strValue[0]);
+                // Throws if the text is not a number; the caller's catch then swallows the error
+                // and the values are left as they are.
+                val = double.Parse(strValue._strValue[0].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
 
                 for (i = 0; i < 5; i++)

@@ -70,7 +70,7 @@ namespace Torleria.Opc.Vkt7
 		}
 
 		/// <summary>
-		/// Advances StartInd by 16: four bytes, two 16-bit words, two bytes and two 4-byte floats,
+		/// Advances StartInd by 18: four bytes, two 16-bit words, two bytes and two 4-byte floats,
 		/// in this order.
 		/// </summary>
 		public void FillByArray(byte[] array, ref int StartInd)
@@ -372,7 +372,7 @@ namespace Torleria.Opc.Vkt7
 		}
 
 		/// <summary>
-		/// One block takes 2+2+10+16+8+2+2×142+2+184 = 510 bytes; the reserved bytes bring it to
+		/// One block takes 2+2+10+18+8+2+2×142+2+184 = 512 bytes; the reserved bytes bring it to
 		/// this fixed length.
 		/// </summary>
 		public void FillByArray(byte[] array, ref int StartInd)
@@ -412,7 +412,7 @@ namespace Torleria.Opc.Vkt7
 
 		/// <summary>
 		/// Two blocks are read back to back from StartInd, so the array needs at least StartInd +
-		/// 1020 bytes; StartInd is passed by value and the caller's index does not move.
+		/// 1024 bytes; StartInd is passed by value and the caller's index does not move.
 		/// </summary>
 		public void FillByArray(byte[] array, int StartInd)
 		{

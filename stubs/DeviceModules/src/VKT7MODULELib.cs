@@ -13,7 +13,7 @@ namespace VKT7MODULELib
 		int m_IsCommPortOpened { get; }
 		/// <summary>Opens the line: connect type (0 direct, 1 modem, 2 IP), port or IP port, speed,
 		/// modem init string or IP address, phone, dial mode (0 pulse, 1 tone), carrier wait,
-		/// init lines, init tries, device timeout in ms.</summary>
+		/// number of tries, pause between tries, device timeout in ms.</summary>
 		object Connect(object connectType, object commNum, object baudRate, object initStr, object phoneNumber, object dialMode, object timeout, object numOfTry, object errTimeout, object hardwareTout);
 		/// <summary>Opens the session with one meter at its net and adapter address.</summary>
 		object GetVkt7Connect(object deviceNum, object adapterNum, object connectType, object timeout);

@@ -169,22 +169,22 @@ namespace VKT7MODULELib
 			return Answer(info, ref pServiceInfo);
 		}
 
-		/// <summary>TInfo2: two TInfo blocks of 510 bytes with the meter's organ code, net number,
+		/// <summary>TInfo2: two TInfo blocks of 512 bytes with the meter's organ code, net number,
 		/// report day, the inputs' schemes and the version; the rest zero.</summary>
 		public object GetTunes(ref object pTunes, object timeout)
 		{
 			XmlElement meter = Exchange(REQUEST);
 			if (meter == null)
 				return FAILED;
-			byte[] tunes = new byte[1020];
-			for (int at = 0; at < tunes.Length; at += 510)
+			byte[] tunes = new byte[1024];
+			for (int at = 0; at < tunes.Length; at += 512)
 			{
 				Text(meter.GetAttribute("organ"), 8).CopyTo(tunes, at + 4);
 				tunes[at + 12] = (byte)_net;
-				tunes[at + 32] = (byte)Number(meter, "reportDay");
-				tunes[at + 41] = (byte)Number(meter, "scheme1");
-				tunes[at + 183] = (byte)Number(meter, "scheme2");
-				tunes[at + 324] = (byte)Number(meter, "version");
+				tunes[at + 34] = (byte)Number(meter, "reportDay");
+				tunes[at + 43] = (byte)Number(meter, "scheme1");
+				tunes[at + 185] = (byte)Number(meter, "scheme2");
+				tunes[at + 326] = (byte)Number(meter, "version");
 			}
 			return Answer(tunes, ref pTunes);
 		}
