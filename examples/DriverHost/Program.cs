@@ -106,6 +106,8 @@ namespace DriverHost
 					continue;
 				}
 				Print(string.Format("{0} ({1}) added", name, e.GetAttribute("kind")));
+				// the container's part: a device's ActiveX helper gets its (stand-in) module
+				DeviceModules.AxContainer.AttachControls(added);
 				_elements[name] = added;
 				if (period != TimeSpan.Zero && added is IRuntimeElement)
 					_subscribed.Add(added);

@@ -155,10 +155,8 @@ namespace Torleria.Opc
             {
                 if (_PrevVal.Value.GetType().IsArray)
                 {
-                    // The cast needs object[] specifically, so a typed array such as int[] would
-                    // throw here.
-                    object[] A = (object[])_LastVal.Value;
-                    object[] B = (object[])_PrevVal.Value;
+                    Array A = (Array)_LastVal.Value;
+                    Array B = (Array)_PrevVal.Value;
 
                     if (A.Length != B.Length)
                     {
@@ -168,7 +166,7 @@ namespace Torleria.Opc
                     {
                         for (int i = 0; i < A.Length; i++)
                         {
-                            if (!A[i].Equals(B[i]))
+                            if (!A.GetValue(i).Equals(B.GetValue(i)))
                             {
                                 eq = true;
                                 break;

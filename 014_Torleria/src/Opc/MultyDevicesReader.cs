@@ -199,14 +199,14 @@ namespace Torleria.Opc
 					if (CommSettings._ConnectType == "Модемное")
                     {
                         // A dropped modem line or no active devices triggers a hang-up, a wait of
-                        // _ConnectTout seconds, and a redial. Only a positive result resets all
+                        // _ConnectTout seconds, and a redial. Only a success (0) resets all
                         // devices.
                         if ( ((int)(TmpDev._PyramidHelper.m_IsModemConnected) < 1) || (nWork == 0) )
                         {                                                
                             Disconnect();
 							Thread.Sleep(CommSettings._ConnectTout*1000);
                             TmpResult = GetHardwareConnect();
-                            if (TmpResult > 0)
+                            if (TmpResult == 0)
                             {
                                 //И все устройства переводим в начальное состояние
                                 for (j = 0; j < _DevArray.GetCount(); j++)
@@ -381,7 +381,7 @@ namespace Torleria.Opc
 			catch (Exception ex)
 			{
 				_Services.Logger.AddMessage(ex.Message);
-				return 0;
+				return PyramidDevice.RET_FATAL_ERROR;
 			}
 			//И получаем указатель на последовательный порт
 			object TmpPortNumber = 0; 

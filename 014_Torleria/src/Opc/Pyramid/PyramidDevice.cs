@@ -383,7 +383,7 @@ namespace Torleria.Opc.Pyramid
                     {
                         item._iAttr._IsUnknown = true;
                         _Status = Status.SKIP;
-                        _Services.Logger.AddMessage(String.Format("Устройство №{0} не отвечает!", _NetAddress));
+                        _Services.Logger.AddMessage(String.Format("Устройство №{0} не отвечает!", _commSettings._NetAddress));
                         return 0;
                     }
                 default:
@@ -520,7 +520,7 @@ namespace Torleria.Opc.Pyramid
                         item.UpdateSimpleWrite(OPC_BAD_RIGHTS);
                         item._iAttr._IsUnknown = true;
                         _Status = Status.SKIP;
-                        _Services.Logger.AddMessage(String.Format("Устройство №{0} не отвечает!", _NetAddress));
+                        _Services.Logger.AddMessage(String.Format("Устройство №{0} не отвечает!", _commSettings._NetAddress));
                         return 0;
                     }
                 case RET_FATAL_ERROR:
@@ -838,13 +838,13 @@ namespace Torleria.Opc.Pyramid
         /// </summary>
         public override int Read(DriverItem item)
         {
-            _deviceConnected.WaitOne();
-
             if (item._options.Kind == "Connection")
             {
                 item.UpdateSimpleRead();
                 return 1;
             }
+
+            _deviceConnected.WaitOne();
 
             // The lock covers only the enqueue. The work loop reads and removes entries without
             // taking this lock.
@@ -953,7 +953,7 @@ namespace Torleria.Opc.Pyramid
                     }
                 case RET_DEV_NOT_FOUND:
                     {
-                        _Services.Logger.AddMessage(String.Format("Устройство №{0} не отвечает!", _NetAddress));
+                        _Services.Logger.AddMessage(String.Format("Устройство №{0} не отвечает!", _commSettings._NetAddress));
                         _Status = Status.UNKNOWN;
                         return 0;
                     }
