@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using InSAT.MasterOpc.Common;
+using Xunit;
+
+namespace Tests.Pyramid
+{
+	/// <summary>
+	/// The Pyramid driver (014) exchanging with its meter after Start: the stand-in module attached to
+	/// the device's helper as DriverHost attaches it, the meter read from a meter data file.
+	/// </summary>
+	public class PyramidExchangeTests : IDisposable
+	{
+		const string Meter = @"<PyramidMeters><Meter address='1' type='2' version='Pyramida-2.0'>
+			<Item id='101' type='double' value='12345.6' /><Item id='102' type='float' value='220.5' />
+			<Item id='103' type='uint' index='2' values='1500 2300 800 0' /><Item id='201' type='short' value='10' />
+			</Meter></PyramidMeters>";
+
+		readonly StringWriter _log = new StringWriter();
+		readonly string _meterFile = Path.Combine(Path.GetTempPath(), "pyramid-meter-" + Guid.NewGuid().ToString("N") + ".xml");
+		readonly IDriver _driver;
+		readonly IDriverElement _device;
+
+		public PyramidExchangeTests()
+		{
+			File.WriteAllText(_meterFile, Meter);
+			Environment.SetEnvironmentVariable("PYRAMID_METER_FILE", _meterFile);
+			IDriverFactory factory = (IDriverFactory)Activator.CreateInstance(Assembly.Load("Torleria.Opc.Pyramid").GetType("Torleria.Opc.Pyramid.DriverFactory"));
+			factory.Services = new HostServices(_log);
+			_driver = factory.CreateDriver();
+			_device = _driver.AddChild(new ElementOptions("Device").Add("Category", "Device").Add("DeviceName", "Pyramida-2.0"), Callback("device", false));
+			DeviceModules.AxContainer.AttachControls(_device);
+		}
+
+		public void Dispose()
+		{
+			_driver.Stop();
+			_driver.Dispose();
+			Environment.SetEnvironmentVariable("PYRAMID_METER_FILE", null);
+			File.Delete(_meterFile);
+		}
+
+		IItemCallback Callback(string name, bool subscribed)
+		{
+			return new ItemCallback(name, subscribed ? TimeSpan.FromMilliseconds(200) : TimeSpan.Zero, _log);
+		}
+
+		IRuntimeElement Add(string kind, string name, bool subscribed, params object[] properties)
+		{
+			ElementOptions options = new ElementOptions(kind).Add("Category", "DriverItem");
+			for (int i = 0; i < properties.Length; i += 2)
+				options.Add((string)properties[i], properties[i + 1]);
+			return (IRuntimeElement)_device.AddChild(options, Callback(name, subscribed));
+		}
+
+		IRuntimeElement Connection(bool subscribed)
+		{
+			return Add("Connection", "link", subscribed, "ConnectType", "IP network", "CommPort", "COM1", "BaudRate", 9600,
+				"ModemInitStr", "ATZ", "DialMode", "Тональный", "PhoneNumber", "1", "NetAddress", 1, "ConnectTimeout", 15,
+				"IPAddress", "127.0.0.1", "IPPort", 4001, "ErrTout", 1, "NumOfTry", 1, "Password", "",
+				"AlwaysReadStatic", false, "StaticPeriod", TimeSpan.FromMinutes(10));
+		}
+
+		IRuntimeElement Item(string name, int id, int type, int subType, int readOnly, string listMember, bool subscribed)
+		{
+			return Add(name, name, subscribed, "ID", id, "Type", type, "SubType", subType, "ReadOnly", readOnly,
+				"NonStatic", 1, "IsPar", 1, "ListMember", listMember, "ArraySize", 1);
+		}
+
+		void Start(params IRuntimeElement[] subscribed)
+		{
+			_driver.Start();
+			foreach (IRuntimeElement element in subscribed)
+				element.OnChange();
+		}
+
+		/// <summary>Runs the message loop (the driver's timer) until the log holds the text.</summary>
+		void WaitFor(string text)
+		{
+			DateTime end = DateTime.Now.AddSeconds(15);
+			while (!Log.Contains(text))
+			{
+				Assert.True(DateTime.Now < end, "no '" + text + "' in:\n" + Log);
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+		}
+
+		string Log
+		{
+			get { lock (_log) return _log.ToString(); }
+		}
+
+		void ChangeMeter(string from, string to)
+		{
+			File.WriteAllText(_meterFile, Meter.Replace(from, to));
+			File.SetLastWriteTimeUtc(_meterFile, DateTime.UtcNow.AddSeconds(5));
+		}
+
+		[Fact]
+		public void SubscribedItemIsPolledAndPushedWhenTheMeterChanges()
+		{
+			Connection(false);
+			IRuntimeElement voltage = Item("voltage", 102, 7, 0, 1, "NotList", true);
+			Start(voltage);
+			WaitFor("voltage OnData: 220.5 quality=0xC0");
+
+			ChangeMeter("220.5", "219.75");
+			WaitFor("voltage OnData: 219.75 quality=0xC0");
+		}
+
+		[Fact]
+		public void HostReadIsAnsweredFromTheMeterAndConnectionAtOnce()
+		{
+			IRuntimeElement link = Connection(false);
+			IRuntimeElement energy = Item("energy", 101, 10, 0, 1, "NotList", false);
+			Start();
+			// the Connection item answers before the device's first connect, with the link down
+			link.Read(new HostAnswer("link", _log));
+			Assert.Contains("link OnRead: 0 quality=0x18", Log);
+
+			energy.Read(new HostAnswer("energy", _log));
+			WaitFor("energy OnRead: 12345.6 quality=0xC0");
+		}
+
+		[Fact]
+		public void WriteReachesTheMeterAndReadsBack()
+		{
+			Connection(false);
+			IRuntimeElement limit = Item("limit", 201, 4, 0, 0, "NotList", false);
+			Start();
+			limit.Write((short)42, new HostAnswer("limit", _log));
+			WaitFor("limit OnWrite: result 0x00000000");
+			limit.Read(new HostAnswer("limit", _log));
+			WaitFor("limit OnRead: 42 quality=0xC0");
+		}
+
+		[Fact]
+		public void DeviceThatStopsAnsweringGoesSkipAndIsLoggedByItsAddress()
+		{
+			IRuntimeElement link = Connection(true);
+			IRuntimeElement voltage = Item("voltage", 102, 7, 0, 1, "NotList", true);
+			Start(link, voltage);
+			WaitFor("link OnData: 1 quality=0xC0");
+
+			ChangeMeter("<Item id='102' type='float' value='220.5' />", "<Item id='102' type='float' status='-1' />");
+			WaitFor("[log] Устройство №1 не отвечает!");
+			WaitFor("link OnData: 0 quality=0x18");
+			WaitFor("voltage OnData: 0 quality=0x18");
+		}
+
+		[Fact]
+		public void ListIndexAndListValuesArePushedAndFollowTheMeter()
+		{
+			Connection(false);
+			IRuntimeElement index = Item("index", 103, 13, 5, 1, "ListIndex", true);
+			IRuntimeElement values = Item("values", 103, 13, 5, 1, "ListValue", true);
+			Start(index, values);
+			WaitFor("index OnData: 2 quality=0xC0");
+			WaitFor("values OnData: [1500, 2300, 800, 0] quality=0xC0");
+
+			ChangeMeter("values='1500 2300 800 0'", "values='1500 2300 900 0'");
+			WaitFor("values OnData: [1500, 2300, 900, 0] quality=0xC0");
+		}
+	}
+}
