@@ -38,12 +38,17 @@ namespace Tests.Vkt7
 
 		static ElementOptions Connection(string connectType, string commPort)
 		{
+			return Connection(connectType, commPort, TimeSpan.FromHours(2), TimeSpan.Zero);
+		}
+
+		internal static ElementOptions Connection(string connectType, string commPort, TimeSpan callTime, TimeSpan callPeriod)
+		{
 			return new ElementOptions("Connection").Add("ConnectType", connectType).Add("CommPort", commPort)
 				.Add("BaudRate", 9600).Add("ModemInitStr", "ATZ").Add("DialMode", "Импульсный").Add("PhoneNumber", "1234567890")
 				.Add("InterfaceType", "RS-232").Add("NetAddress", 1).Add("AdapterAddress", 0).Add("ConnectTimeout", 15)
 				.Add("HardwareTimeout", 3000).Add("IPAddress", "127.0.0.1").Add("IPPort", 4001)
-				.Add("CallTime", TimeSpan.FromHours(2)).Add("CallEnableInterval", TimeSpan.FromMinutes(30))
-				.Add("CallPeriod", TimeSpan.Zero).Add("CallTryCount", 3);
+				.Add("CallTime", callTime).Add("CallEnableInterval", TimeSpan.FromMinutes(30))
+				.Add("CallPeriod", callPeriod).Add("CallTryCount", 3);
 		}
 
 		/// <summary>A device with its Connection and items - 1 Common items (the Connection counts too).</summary>

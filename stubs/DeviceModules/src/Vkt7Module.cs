@@ -308,7 +308,7 @@ namespace VKT7MODULELib
 						meter = m;
 			}
 			if (meter == null)
-				Fail(string.Format("Устройство №{0} не отвечает: тайм-аут", _net));
+				Fail("Тайм-аут ожидания ответа прибора");
 			return meter;
 		}
 
