@@ -10,8 +10,8 @@ namespace MasterOpc.Engine
 {
 	public interface ICore
 	{
-		/// <summary>The history processing; none until the host gives one.</summary>
-		IHdaProcessing HdaProcessing { get; }
+		/// <summary>The history processing; none until the host sets one.</summary>
+		IHdaProcessing HdaProcessing { get; set; }
 		/// <summary>The tree clients browse; the host sets it.</summary>
 		IBrowseTreeSpace TreeSpace { get; set; }
 		/// <summary>The HDA servers on this core (WeakReference entries).</summary>
@@ -21,9 +21,14 @@ namespace MasterOpc.Engine
 	public class Core : ICore
 	{
 		private IBrowseTreeSpace _treeSpace;
+		private IHdaProcessing _hdaProcessing;
 		private readonly ArrayList _historyServers = ArrayList.Synchronized(new ArrayList());
 
-		public IHdaProcessing HdaProcessing { get { return null; } }
+		public IHdaProcessing HdaProcessing
+		{
+			get { return _hdaProcessing; }
+			set { _hdaProcessing = value; }
+		}
 
 		public IBrowseTreeSpace TreeSpace
 		{
