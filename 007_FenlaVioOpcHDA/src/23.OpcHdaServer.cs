@@ -121,14 +121,14 @@ namespace FenlaVio.Opc.HDA
 			return null;
 		}
 		/// <summary>
-		/// The exception is wrapped and thrown again, then mapped by its type to a COM result code,
-		/// with E_FAIL for any other type.
+		/// The exception is thrown again and mapped by its type to a COM result code, with E_FAIL for
+		/// any other type.
 		/// </summary>
 		private void RethrowException( Exception exception )
 		{
 			try
 			{
-				throw new Exception(exception.Message, exception);
+				throw exception;
 			}
 			catch(HdaExceptions.BadRightsException rightsException)
 			{
@@ -328,9 +328,9 @@ namespace FenlaVio.Opc.HDA
 			IHdaServerItem[] serverItems = GetServerItems(new int[]{itemHandle}, out res.errors);
 
 			ISyncCycle syncCycle = new SyncReadAttributeCycle();
-			// Start is never called for attribute reads, so the timer alone drives them.
 			initTransaction.Initialize(0, serverItems, syncCycle.Firer);
 			transactions.Add(initTransaction);
+			initTransaction.Start();
 
 			res.Attributes = (OpcHdaAttribute[])syncCycle.WaitAndGetRes();
 			return res;

@@ -61,8 +61,8 @@ namespace FenlaVio.Opc.HDA
         /// </summary>
         private DateTime readyTime;
 		protected AdviseTransactionReading[] readings;
-		protected object adviseReturned;
-	    protected IHdaProcessingItem procItem;
+		protected object[] adviseReturned;
+	    protected IHdaProcessingItem[] procItem;
 	    public readonly DateTime startTime;
 	    public readonly TimeSpan updateInterval;
 		public AdviseTransaction(DateTime startTime, TimeSpan updateInterval):base()
@@ -93,6 +93,8 @@ namespace FenlaVio.Opc.HDA
 			}
 			// A new array on every Start; readings from an earlier Start are dropped.
 			readings = new AdviseTransactionReading[Count];
+			adviseReturned = new object[Count];
+			procItem = new IHdaProcessingItem[Count];
 			for(int i=0; i<Count; i++)
 			{
 				readings[i] = new AdviseTransactionReading(serverItems[i].ClientHandle);
@@ -102,9 +104,10 @@ namespace FenlaVio.Opc.HDA
 		}
 		public override void Cancel(int cancelId)
 		{
-			// Only the last value stored in adviseReturned is passed, so with several items only
-			// the last advise handle reaches Unadvise.
-			procItem.Unadvise(adviseReturned);
+			// Each advised item gets its own advise handle back; an item whose advise failed has none.
+			for(int i=0; i<Count; i++)
+				if(procItem[i] != null)
+					procItem[i].Unadvise(adviseReturned[i]);
 			firer.FireCancelComplete(new HdaCancelEventArgs (cancelId));
 		}
 		public override bool IsReadyToSendData
@@ -182,7 +185,8 @@ namespace FenlaVio.Opc.HDA
 
 		protected override void StartServerItem(IHdaServerItem serverItem, IHdaReading reading, int index)
 		{
-            adviseReturned = serverItem.ProcessingItem.AdviseRaw(startTime, updateInterval, reading);
+            procItem[index] = serverItem.ProcessingItem;
+            adviseReturned[index] = procItem[index].AdviseRaw(startTime, updateInterval, reading);
 		}
 	}
 	/// <summary>
@@ -268,7 +272,8 @@ namespace FenlaVio.Opc.HDA
 					throw new Exception("serverItem.Aggregates == null");
 				// aggregates[index] assumes the array holds one entry per server item.
 				IHdaProcessingItem item = ReadProcessedTransaction.GetServerItemForAggregate(serverItem, aggregates[index]);
-				item.AdviseRaw(startTime,updateInterval, reading);
+				adviseReturned[index] = item.AdviseRaw(startTime,updateInterval, reading);
+				procItem[index] = item;
 			}
 			catch(Exception exc)
 			{
@@ -414,8 +419,29 @@ namespace FenlaVio.Opc.HDA
 		/// </summary>
 		public override void StartServerItem(IHdaServerItem serverItem, IHdaReading reading, int index)
 		{
-			// timeStamps must have at least as many entries as serverItems.
-			serverItem.ProcessingItem.ReadAtTime(timeStamps[index], reading);
+			// Every time is read for each item; the answers are joined into the item's one reading.
+			AtTimesReading atTimes = new AtTimesReading(reading, timeStamps.Length);
+			foreach(DateTime timeStamp in timeStamps)
+				serverItem.ProcessingItem.ReadAtTime(timeStamp, atTimes);
+		}
+		/// <summary>
+		/// Joins the answers for all the times and passes them on once the last has come.
+		/// </summary>
+		private class AtTimesReading : AdviseTransactionReading
+		{
+			private IHdaReading reading;
+			private int left;
+			public AtTimesReading(IHdaReading reading, int count):base(0)
+			{
+				this.reading = reading;
+				left = count;
+			}
+			public override void OnRead(OpcHdaValues values, int result)
+			{
+				base.OnRead(values, result);
+				if(--left == 0)
+					reading.OnRead(GetOrClearValues(), Result);
+			}
 		}
 	}
 	/// <summary>
@@ -521,7 +547,7 @@ namespace FenlaVio.Opc.HDA
 				{
 					HdaAttributeReading reading = readings[i];
 					attributes[i] = reading.Attribute;
-					attributes[i].Client = client;
+					attributes[i].Client = serverItem.ClientHandle;
 				}
 			}
 			HdaReadAttributesEventsArgs args = new HdaReadAttributesEventsArgs(id,

@@ -125,7 +125,14 @@ namespace HdaClient
 				Print(e.Attributes);
 				answered.Add(e.TransactionId);
 			};
-			server.DataChange += e => Print(string.Format("DataChange transaction {0} at {1:HH:mm:ss.f}", e.TransactionId, DateTime.Now), e.Items, e.Errors, e.TransactionId);
+			int empty = 0;
+			server.DataChange += e =>
+			{
+				if (e.Items.Length == 0)
+					empty++;
+				else
+					Print(string.Format("DataChange transaction {0} at {1:HH:mm:ss.f}", e.TransactionId, DateTime.Now), e.Items, e.Errors, e.TransactionId);
+			};
 			server.CancelComplete += e => Console.WriteLine("CancelComplete cancel id {0}", e.CancelId);
 
 			IOpcHdaAsyncRead async = server;
@@ -134,9 +141,9 @@ namespace HdaClient
 			Started("async ReadAtTime 3", async.ReadAtTime(3, times, items), 3);
 			Started("async ReadAttribute 4", async.ReadAttribute(4, T0, T0.AddHours(6), items[1], new[] { 3, 1 }), 4);
 
-			Console.WriteLine("AdviseRaw from 03:00 every second, AdviseProcessed Count and Total from 00:00 (sent after one minute):");
+			Console.WriteLine("AdviseRaw from 03:00 every second, AdviseProcessed Count and Average from 00:00 (sent after one minute):");
 			CancelIdResults raw = Started("AdviseRaw 5", server.AdviseRaw(5, T0.AddHours(3), TimeSpan.FromSeconds(1), items), 5);
-			CancelIdResults processedAdvise = server.AdviseProcessed(6, T0, TimeSpan.FromHours(1), items, new[] { Aggregate.OPCHDA_COUNT, Aggregate.OPCHDA_TOTAL }, 1);
+			CancelIdResults processedAdvise = server.AdviseProcessed(6, T0, TimeSpan.FromHours(1), items, new[] { Aggregate.OPCHDA_COUNT, Aggregate.OPCHDA_AVERAGE }, 1);
 			Console.WriteLine("AdviseProcessed 6: cancel id {0}, errors {1}", processedAdvise.CancelId, Errors(processedAdvise.Errors));
 			Wait(() => false, 2.5);
 			Wait(() => answered.Contains(6), 75);
@@ -151,11 +158,12 @@ namespace HdaClient
 				File.Delete(file);
 			}
 
+			Console.WriteLine("DataChange with no new values: {0}", empty);
 			server.Cancel(raw.CancelId);
 			server.Cancel(processedAdvise.CancelId);
-			int count = answered.Count;
+			int count = answered.Count + empty;
 			Wait(() => false, 1.5);
-			Console.WriteLine("Events after Cancel: {0}", answered.Count - count);
+			Console.WriteLine("DataChange after Cancel: {0}", answered.Count + empty - count);
 			int[] released = server.ReleaseItemHandles(new[] { items[0], items[1], items[0] });
 			Console.WriteLine("ReleaseItemHandles {0}, {1}, {0} again: {2}", items[0], items[1], Errors(released));
 		}
