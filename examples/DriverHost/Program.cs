@@ -17,7 +17,7 @@ namespace DriverHost
 		static TextWriter _out = Console.Out;
 		static Hashtable _elements = new Hashtable();
 		static ArrayList _subscribed = new ArrayList();
-		static ArrayList _advisings = new ArrayList();
+		static Hashtable _advisings = new Hashtable();
 
 		[STAThread]
 		static int Main(string[] args)
@@ -66,7 +66,7 @@ namespace DriverHost
 
 			_out.WriteLine("== Stop");
 			lock (_advisings)
-				foreach (IHistoricAdvising advising in _advisings)
+				foreach (IHistoricAdvising advising in _advisings.Values)
 					advising.Cancel();
 			try
 			{
@@ -125,8 +125,8 @@ namespace DriverHost
 
 		/// <summary>
 		/// &lt;Read item at/&gt;, &lt;Write item type value at/&gt;, &lt;HistoryRead item start end at/&gt;,
-		/// &lt;Advise item start at/&gt;: made "at" seconds after Start on a worker thread, as a server's
-		/// client threads make them.
+		/// &lt;Advise item start at/&gt;, &lt;Cancel item at/&gt; (of the item's advise): made "at" seconds
+		/// after Start on a worker thread, as a server's client threads make them.
 		/// </summary>
 		static void Schedule(XmlElement op)
 		{
@@ -161,7 +161,14 @@ namespace DriverHost
 						IHistoricAdvising advising = ((IHistoricRuntimeElement)element).Advise(DateTime.Parse(op.GetAttribute("start")), answer);
 						if (advising != null)
 							lock (_advisings)
-								_advisings.Add(advising);
+								_advisings[name] = advising;
+						break;
+					case "Cancel":
+						lock (_advisings)
+						{
+							((IHistoricAdvising)_advisings[name]).Cancel();
+							_advisings.Remove(name);
+						}
 						break;
 					default:
 						throw new ArgumentException("unknown operation " + op.Name);

@@ -36,12 +36,17 @@ namespace Torleria.Opc.Vkt7
         public ArchRange _archRange = new ArchRange();
 
         /// <summary>
-        /// The groups read by GetCurrent, at the module's value type of their index (4 current
-        /// values, 5 current totals); per group the entries in the meter's scheme, the last record
-        /// and when it was read.
+        /// The groups at the module's value type of their index: the archives (0 hourly, 1 daily,
+        /// 2 monthly, 3 totals) and the records read by GetCurrent (4 current values, 5 current
+        /// totals); per group the entries in the meter's scheme, the last record and when it was read.
         /// </summary>
-        private static readonly string[] _CurrentGroups = { KindGroups.KindAllVariables_Current, KindGroups.KindAllVariables_CurrentItogi };
-        private const int CurrentValueType = 4;
+        private static readonly string[] _Groups = { KindGroups.KindAllVariables_ArchiveHour, KindGroups.KindAllVariables_ArchiveDaily,
+            KindGroups.KindAllVariables_ArchiveMonth, KindGroups.KindAllVariables_Itogi, KindGroups.KindAllVariables_Current, KindGroups.KindAllVariables_CurrentItogi };
+        private const int ItogiValueType = 3, CurrentValueType = 4;
+        /// <summary>How often the archive ranges are read again while an archive is advised.</summary>
+        private static readonly TimeSpan ArchRangePeriod = TimeSpan.FromSeconds(2);
+        /// <summary>Held while advised items are added, read or removed, so a cancelled advise gets nothing more.</summary>
+        private readonly object _archLock = new object();
         private Hashtable _schemes = new Hashtable();
         private Hashtable _records = new Hashtable();
         private Hashtable _recordTimes = new Hashtable();
@@ -173,12 +178,12 @@ namespace Torleria.Opc.Vkt7
             _tunes.FillByArray((sbyte[])tunes, 0);
             FillArchRange((sbyte[])dates);
 
-            for (int i = 0; i < _CurrentGroups.Length; i++)
+            for (int i = 0; i < _Groups.Length; i++)
             {
                 object scheme = null;
-                if ((int)_vkt7Helper.GetActiveElements(ref scheme, CurrentValueType + i, timeout) < 1)
+                if ((int)_vkt7Helper.GetActiveElements(ref scheme, i, timeout) < 1)
                     return Skip();
-                _schemes[_CurrentGroups[i]] = scheme;
+                _schemes[_Groups[i]] = scheme;
             }
             _Status = Status.WORK;
             return 1;
@@ -211,6 +216,7 @@ namespace Torleria.Opc.Vkt7
             if (_archRange.StartItogoArchive != DateTime.MinValue)
                 _archRange.EndItogoArchive = _archRange.GetEndOfMonthArch(_archRange.StartItogoArchive, reportDay);
             _archRange._IsUnknown = false;
+            _archRange.LastAskedTime = DateTime.Now;
         }
 
         private static DateTime ReadDate(sbyte[] dates, ref int at)
@@ -226,12 +232,12 @@ namespace Torleria.Opc.Vkt7
         /// </summary>
         private int ReadRecord(string group)
         {
-            int i = Array.IndexOf(_CurrentGroups, group);
-            if (i < 0)
+            int i = Array.IndexOf(_Groups, group);
+            if (i < CurrentValueType)
                 return 1;
             int timeout = ((DeviceCommSettings)_DevCommSettings[0])._HardwareTout;
             object data = null;
-            if ((int)_vkt7Helper.SetActiveElements(_schemes[group], CurrentValueType + i, timeout) < 1
+            if ((int)_vkt7Helper.SetActiveElements(_schemes[group], i, timeout) < 1
                 || (int)_vkt7Helper.GetCurrent(ref data, timeout) < 1)
                 return Skip();
             TDataRecord record = new TDataRecord();
@@ -246,8 +252,10 @@ namespace Torleria.Opc.Vkt7
 
         /// <summary>
         /// One pass: the subscribed items' records whose period is due, then each item's queued
-        /// reads (answered by UpdateSimpleRead) and writes (refused: the meter's values are read
-        /// only). A meter that stops answering goes SKIP.
+        /// reads (answered by UpdateSimpleRead), writes (refused: the meter's values are read
+        /// only), history reads and advises (answered from the archive), then the new records of
+        /// the advised archives. A meter that stops answering goes SKIP; a history read or advise
+        /// it left unanswered waits in the queue for the next connect.
         /// </summary>
         public override int WorkLoop()
         {
@@ -273,8 +281,7 @@ namespace Torleria.Opc.Vkt7
                 ArrayList commands = new ArrayList();
                 lock (item._clienCmd)
                     for (int k = 0; k < item._clienCmd.GetCount(); k++)
-                        if (item._clienCmd.GetAt(k)._type == ClientCommand.TType.DirectRead || item._clienCmd.GetAt(k)._type == ClientCommand.TType.DirectWrite)
-                            commands.Add(item._clienCmd.GetAt(k));
+                        commands.Add(item._clienCmd.GetAt(k));
                 foreach (ClientCommand cmd in commands)
                 {
                     lock (item._clienCmd)
@@ -284,12 +291,187 @@ namespace Torleria.Opc.Vkt7
                         cmd._writing_answer.OnWrite(OPC_BAD_RIGHTS);
                         continue;
                     }
+                    if (cmd._type != ClientCommand.TType.DirectRead)
+                    {
+                        if (ReadHistory(item, cmd) >= 1)
+                            continue;
+                        lock (item._clienCmd)
+                            item._clienCmd.Add(cmd);
+                        return 0;
+                    }
                     int read = ReadRecord(item._iAttr._Group);
                     item.UpdateSimpleRead(null);
                     if (read < 1)
                         return 0;
                 }
             }
+            return ReadAdvisedArchives();
+        }
+
+        /// <summary>The items advised per archive, by the archive's value type.</summary>
+        private ItemAttributesArray[] ArchArrays
+        {
+            get { return new ItemAttributesArray[] { _attributesArrayArchHour, _attributesArrayArchDaily, _attributesArrayArchMonth, _attributesArrayArchItogi }; }
+        }
+
+        private static DateTime Local(DateTime time)
+        {
+            return time.Kind == DateTimeKind.Utc ? time.ToLocalTime() : time;
+        }
+
+        /// <summary>
+        /// A history read is answered once; an advise of an archive item is answered from its
+        /// start to now and the item joins its archive's advised items, which get each new record.
+        /// </summary>
+        private int ReadHistory(DriverItem item, ClientCommand cmd)
+        {
+            if (cmd._type == ClientCommand.TType.HistoryRead)
+                return Read(item, cmd._startTime, cmd._endTime, cmd._history_read_answer, null);
+            int type = Array.IndexOf(_Groups, item._iAttr._Group);
+            lock (_archLock)
+            {
+                if (type >= 0 && type < CurrentValueType && !item._IsAdvised)
+                {
+                    ArchArrays[type].Add(item._iAttr);
+                    item._IsAdvised = true;
+                }
+                item._lastAdvisedTime = Local(cmd._startTime).AddTicks(-1).ToUniversalTime();
+                return Read(item, cmd._startTime, cmd._endTime, null, cmd._advise_answer);
+            }
+        }
+
+        /// <summary>
+        /// While archives are advised: their ranges read again each ArchRangePeriod, and each
+        /// advised item sent the records after the last one it got.
+        /// </summary>
+        private int ReadAdvisedArchives()
+        {
+            lock (_archLock)
+            {
+                ArrayList advised = new ArrayList();
+                foreach (ItemAttributesArray array in ArchArrays)
+                    for (int i = 0; i < array.GetCount(); i++)
+                        advised.Add(array.GetAt(i).DriverItem);
+                if (advised.Count == 0 || DateTime.Now - _archRange.LastAskedTime < ArchRangePeriod)
+                    return 1;
+                object dates = null;
+                if ((int)_vkt7Helper.GetDateInterval(ref dates, ((DeviceCommSettings)_DevCommSettings[0])._HardwareTout) < 1)
+                    return Skip();
+                FillArchRange((sbyte[])dates);
+                foreach (DriverItem item in advised)
+                    if (Read(item, item._lastAdvisedTime.AddTicks(1), DateTime.MaxValue, null, null) < 1)
+                        return 0;
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// Reads the item's archive records dated from startTime to endTime, as far as the meter's
+        /// archive range holds them, and answers their values at the records' times through
+        /// UpdateHistoryRead: to reading, to advise_answer, or with neither to the item's advise
+        /// when there are new ones. Items of no archive answer no values.
+        /// </summary>
+        public override int Read(DriverItem item, DateTime startTime, DateTime endTime, IHistorianReadAnswer reading, IHistoricAdviseAnswer advise_answer)
+        {
+            int type = Array.IndexOf(_Groups, item._iAttr._Group);
+            DateTimeArray dates = type < 0 || type >= CurrentValueType ? new DateTimeArray() : GetArchiveDates(type, Local(startTime), Local(endTime));
+            dates._HistorianReading = reading;
+            dates._AdviseReading = advise_answer;
+            DataRecordArray records = new DataRecordArray();
+            if (dates.GetCount() > 0 && ReadArchive(type, dates, records) < 1)
+                return 0;
+            if (dates.GetCount() > 0 && reading == null)
+                item._lastAdvisedTime = dates.GetAt(dates.GetCount() - 1)._date.ToUniversalTime();
+
+            OpcValue[] values = new OpcValue[records.GetCount()];
+            for (int i = 0; i < values.Length; i++)
+                values[i] = GetOpcValueByRecord(records.GetAt(i), item._iAttr);
+            if (values.Length > 0 || reading != null || advise_answer != null)
+                item.UpdateHistoryRead(values, dates._HistorianReading, dates._AdviseReading);
+            return 1;
+        }
+
+        /// <summary>
+        /// The dates of an archive's records, from the start of its range to its end, that lie
+        /// between start and end: each hour, each day, or each report day for the monthly and
+        /// totals archives. None when the meter holds no such archive.
+        /// </summary>
+        private DateTimeArray GetArchiveDates(int type, DateTime start, DateTime end)
+        {
+            DateTime[] range = { _archRange.StartHourArchive, _archRange.EndHourArchive, _archRange.StartDailyArchive, _archRange.EndDailyArchive,
+                _archRange.StartMonthArchive, _archRange.EndMonthArchive, _archRange.StartItogoArchive, _archRange.EndItogoArchive };
+            DateTimeArray dates = new DateTimeArray();
+            if (range[type * 2] == DateTime.MinValue)
+                return dates;
+            for (DateTime date = range[type * 2]; date <= range[type * 2 + 1]; date = NextArchiveDate(type, date))
+                if (date >= start && date <= end)
+                {
+                    MarkedDateTime marked = new MarkedDateTime();
+                    marked._date = date;
+                    marked._IsUnknown = true;
+                    dates.Add(marked);
+                }
+            return dates;
+        }
+
+        private DateTime NextArchiveDate(int type, DateTime date)
+        {
+            if (type == 0)
+                return date.AddHours(1);
+            if (type == 1)
+                return date.AddDays(1);
+            DateTime next = date.AddMonths(1);
+            return ArchRange.GetReportDayOfMonth(next.Year, next.Month, _serviceInfo.DateEndmon);
+        }
+
+        /// <summary>
+        /// Reads the records of the dates not read yet through the module, the archive's scheme
+        /// made active first: hourly, daily and monthly by date, totals by their number in the
+        /// meter's flash (the report months since the totals archive's start). Records the meter
+        /// holds no data for are left out.
+        /// </summary>
+        private int ReadArchive(int type, DateTimeArray dates, DataRecordArray records)
+        {
+            int timeout = ((DeviceCommSettings)_DevCommSettings[0])._HardwareTout;
+            if ((int)_vkt7Helper.SetActiveElements(_schemes[_Groups[type]], type, timeout) < 1)
+                return Skip();
+            DateTime itogiStart = _archRange.StartItogoArchive;
+            for (int i = 0; i < dates.GetCount(); i++)
+            {
+                MarkedDateTime date = dates.GetAt(i);
+                if (!date._IsUnknown)
+                    continue;
+                object data = null;
+                int done = type == ItogiValueType
+                    ? (int)_vkt7Helper.GetItogiFlashRecord((date._date.Year - itogiStart.Year) * 12 + date._date.Month - itogiStart.Month, ref data, timeout)
+                    : (int)_vkt7Helper.GetArchive(type, date._date, ref data, timeout);
+                if (done < 1)
+                    return Skip();
+                TDataRecord record = new TDataRecord();
+                record.FillByArray((sbyte[])data, 0);
+                date._IsUnknown = false;
+                if (record.m_NoData == 0)
+                    records.Add(record);
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// Ends the item's advise: it leaves its archive's advised items, and an advise still
+        /// queued for it is dropped.
+        /// </summary>
+        public override int RemoveItemFromArchRead(DriverItem item)
+        {
+            lock (_archLock)
+            {
+                item._IsAdvised = false;
+                foreach (ItemAttributesArray array in ArchArrays)
+                    array.Remove(item._iAttr);
+            }
+            lock (item._clienCmd)
+                for (int k = item._clienCmd.GetCount() - 1; k >= 0; k--)
+                    if (item._clienCmd.GetAt(k)._type == ClientCommand.TType.Advise)
+                        item._clienCmd.Remove(item._clienCmd.GetAt(k));
             return 1;
         }
 
@@ -335,7 +517,12 @@ namespace Torleria.Opc.Vkt7
 
             if (record == null)
                 return new OpcValue(GetCommonValue(iAttr._Param), OpcQuality.GOOD, DateTime.Now);
+            return GetOpcValueByRecord(record, iAttr);
+        }
 
+        /// <summary>The item's entry in a record, with the entry's quality and the record's time.</summary>
+        private static OpcValue GetOpcValueByRecord(TDataRecord record, ItemAttributes iAttr)
+        {
             TStrArchValue value = record.m_Record.m_strValue[iAttr._Entry];
             object result;
             switch (iAttr.BigSourceName)

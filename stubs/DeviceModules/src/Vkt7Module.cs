@@ -10,10 +10,16 @@
 //         <Entry no="19" type="float" value="1.5" />          also type="char" (one character) and
 //         <Entry no="46" type="words" value="0 12 0 0 3" />    "words" (five counters); optional
 //       </Current>                                             raw quality="80" and ns="255" bytes
+//       <ArchiveHour>                               also ArchiveDaily, ArchiveMonth and Itogi (totals)
+//         <Record date="2026-12-13T10:00:00"> <Entry .../> </Record>   one record, entries as above
+//       </ArchiveHour>
 //     </Meter>
 //   </Vkt7Meters>
 // Each value is encoded in the layout the driver reads (KT_NASTR, TInfo2, TFullDate, TDataRecord);
-// an entry absent from a record, or not made active, is sent unused. A meter absent from the file
+// an entry absent from a record, or not made active, is sent unused; an archive date the file holds
+// no record for is sent as a record with no data. The totals archive's flash records are numbered
+// by report day: record 0 is at the first report day the daily archive holds, each next one a
+// report day later. A meter absent from the file
 // does not answer. The meter's clock is this machine's. Each request and answer raises CommEvent
 // with the length of its frame (the data with address, function, length and CRC around it).
 using System;
@@ -34,7 +40,7 @@ namespace VKT7MODULELib
 	public class Vkt7HelperClass : IVkt7Helper
 	{
 		const int DONE = 1, FAILED = 0;
-		const int ENTRIES = 53, ENTRY_SIZE = 34, RECORD_SIZE = 1819, REQUEST = 8, FRAME = 5;
+		const int ENTRIES = 53, ENTRY_SIZE = 34, RECORD_SIZE = 1819, REQUEST = 8, FRAME = 5, ItogiType = 3;
 		/// <summary>The record each value type of Get/SetActiveElements reads (4 current values, 5 current totals).</summary>
 		static readonly string[] Records = { "ArchiveHour", "ArchiveDaily", "ArchiveMonth", "Itogi", "Current", "CurrentItogi" };
 		static readonly Encoding Ansi = Encoding.GetEncoding(1251);
@@ -204,7 +210,7 @@ namespace VKT7MODULELib
 			return Answer(dates, ref pStrDateInterval);
 		}
 
-		/// <summary>One flag per entry: 1 for each entry the meter's record of the value type holds.</summary>
+		/// <summary>One flag per entry: 1 for each entry the meter's records of the value type hold.</summary>
 		public object GetActiveElements(ref object pActElements, object elementsType, object timeout)
 		{
 			XmlElement meter = Exchange(REQUEST);
@@ -234,18 +240,65 @@ namespace VKT7MODULELib
 			XmlElement meter = Exchange(REQUEST);
 			if (meter == null)
 				return FAILED;
+			return Answer(Record(meter, (XmlElement)meter.SelectSingleNode(Records[_valueType]), DateTime.Now), ref pCurrentRecord);
+		}
+
+		/// <summary>TDataRecord of the hourly (0), daily (1) or monthly (2) archive at a date.</summary>
+		public object GetArchive(object type, object data, ref object pArchRecord, object timeout)
+		{
+			XmlElement meter = Exchange(REQUEST + 9);
+			if (meter == null)
+				return FAILED;
+			DateTime date = Convert.ToDateTime(data);
+			return Answer(Record(meter, ArchiveRecord(meter, Convert.ToInt32(type), date), date), ref pArchRecord);
+		}
+
+		/// <summary>TDataRecord of the totals archive's flash record recNo.</summary>
+		public object GetItogiFlashRecord(object recNo, ref object pRecord, object timeout)
+		{
+			XmlElement meter = Exchange(REQUEST + 2);
+			if (meter == null)
+				return FAILED;
+			XmlElement archives = (XmlElement)meter.SelectSingleNode("Archives");
+			DateTime dayStart = archives == null ? DateTime.Now.Date : DateTime.Parse(archives.GetAttribute("dayStart"), CultureInfo.InvariantCulture);
+			int reportDay = Number(meter, "reportDay");
+			DateTime first = ReportDay(dayStart, reportDay);
+			if (first < dayStart)
+				first = ReportDay(dayStart.AddMonths(1), reportDay);
+			DateTime date = ReportDay(first.AddMonths(Convert.ToInt32(recNo)), reportDay);
+			return Answer(Record(meter, ArchiveRecord(meter, ItogiType, date), date), ref pRecord);
+		}
+
+		static DateTime ReportDay(DateTime month, int reportDay)
+		{
+			return new DateTime(month.Year, month.Month, Math.Min(reportDay, DateTime.DaysInMonth(month.Year, month.Month)));
+		}
+
+		static XmlElement ArchiveRecord(XmlElement meter, int type, DateTime date)
+		{
+			foreach (XmlElement record in meter.SelectNodes((type >= 0 && type <= ItogiType ? Records[type] : "-") + "/Record"))
+				if (DateTime.Parse(record.GetAttribute("date"), CultureInfo.InvariantCulture) == date)
+					return record;
+			return null;
+		}
+
+		/// <summary>TDataRecord at a date of the active entries the record element holds; no data without one.</summary>
+		byte[] Record(XmlElement meter, XmlElement holder, DateTime date)
+		{
 			byte[] record = new byte[RECORD_SIZE];
-			Date(DateTime.Now, record, 0);
-			foreach (XmlElement entry in Entries(meter, _valueType))
-			{
-				int no = Convert.ToInt32(entry.GetAttribute("no"));
-				if (_active.Length > no && _active[no] != 0)
-					Entry(entry, record, 9 + no * ENTRY_SIZE);
-			}
+			Date(date, record, 0);
+			if (holder != null)
+				foreach (XmlElement entry in holder.SelectNodes("Entry"))
+				{
+					int no = Convert.ToInt32(entry.GetAttribute("no"));
+					if (_active.Length > no && _active[no] != 0)
+						Entry(entry, record, 9 + no * ENTRY_SIZE);
+				}
 			int at = 9 + ENTRIES * ENTRY_SIZE + 4;
 			record[at] = (byte)Number(meter, "scheme1");
 			record[at + 1] = (byte)Number(meter, "scheme2");
-			return Answer(record, ref pCurrentRecord);
+			record[at + 2] = (byte)(holder == null ? 1 : 0);
+			return record;
 		}
 
 		public object InitRemoteModem(object commNum, object baudRate, object initStr, object timeout) { throw Missing(); }
@@ -253,8 +306,6 @@ namespace VKT7MODULELib
 		public object GetStrServiceInfo() { throw Missing(); }
 		public object SetTunes(ref object pTunes, object timeout) { throw Missing(); }
 		public object GetStrDateInterval() { throw Missing(); }
-		public object GetArchive(object type, object data, ref object pArchRecord, object timeout) { throw Missing(); }
-		public object GetItogiFlashRecord(object recNo, ref object pRecord, object timeout) { throw Missing(); }
 		public object GetStrDataRecord() { throw Missing(); }
 		public object WritePartOfReportHeader(object partNo, object srcString, object timeout) { throw Missing(); }
 		public object ReadPartOfReportHeader(object partNo, out object pResultStr, object timeout) { throw Missing(); }
@@ -332,7 +383,7 @@ namespace VKT7MODULELib
 
 		static XmlNodeList Entries(XmlElement meter, int valueType)
 		{
-			return meter.SelectNodes((valueType >= 0 && valueType < Records.Length ? Records[valueType] : "-") + "/Entry");
+			return meter.SelectNodes((valueType >= 0 && valueType < Records.Length ? Records[valueType] : "-") + "//Entry");
 		}
 
 		static int Number(XmlElement e, string name)
