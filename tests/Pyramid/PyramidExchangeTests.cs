@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
 using InSAT.MasterOpc.Common;
 using Xunit;
 
@@ -12,35 +9,17 @@ namespace Tests.Pyramid
 	/// The Pyramid driver (014) exchanging with its meter after Start: the stand-in module attached to
 	/// the device's helper as DriverHost attaches it, the meter read from a meter data file.
 	/// </summary>
-	public class PyramidExchangeTests : IDisposable
+	public class PyramidExchangeTests : ExchangeHarness
 	{
 		const string Meter = @"<PyramidMeters><Meter address='1' type='2' version='Pyramida-2.0'>
 			<Item id='101' type='double' value='12345.6' /><Item id='102' type='float' value='220.5' />
 			<Item id='103' type='uint' index='2' values='1500 2300 800 0' /><Item id='201' type='short' value='10' />
 			</Meter></PyramidMeters>";
 
-		readonly StringWriter _log = new StringWriter();
-		readonly string _meterFile = Path.Combine(Path.GetTempPath(), "pyramid-meter-" + Guid.NewGuid().ToString("N") + ".xml");
-		readonly IDriver _driver;
-		readonly IDriverElement _device;
-
 		public PyramidExchangeTests()
+			: base("PYRAMID_METER_FILE", Meter, "Torleria.Opc.Pyramid",
+				new ElementOptions("Device").Add("Category", "Device").Add("DeviceName", "Pyramida-2.0"), "device")
 		{
-			File.WriteAllText(_meterFile, Meter);
-			Environment.SetEnvironmentVariable("PYRAMID_METER_FILE", _meterFile);
-			IDriverFactory factory = (IDriverFactory)Activator.CreateInstance(Assembly.Load("Torleria.Opc.Pyramid").GetType("Torleria.Opc.Pyramid.DriverFactory"));
-			factory.Services = new HostServices(_log);
-			_driver = factory.CreateDriver();
-			_device = _driver.AddChild(new ElementOptions("Device").Add("Category", "Device").Add("DeviceName", "Pyramida-2.0"), Callback("device", false));
-			DeviceModules.AxContainer.AttachControls(_device);
-		}
-
-		public void Dispose()
-		{
-			_driver.Stop();
-			_driver.Dispose();
-			Environment.SetEnvironmentVariable("PYRAMID_METER_FILE", null);
-			File.Delete(_meterFile);
 		}
 
 		IItemCallback Callback(string name, bool subscribed)
@@ -68,36 +47,6 @@ namespace Tests.Pyramid
 		{
 			return Add(name, name, subscribed, "ID", id, "Type", type, "SubType", subType, "ReadOnly", readOnly,
 				"NonStatic", 1, "IsPar", 1, "ListMember", listMember, "ArraySize", 1);
-		}
-
-		void Start(params IRuntimeElement[] subscribed)
-		{
-			_driver.Start();
-			foreach (IRuntimeElement element in subscribed)
-				element.OnChange();
-		}
-
-		/// <summary>Runs the message loop (the driver's timer) until the log holds the text.</summary>
-		void WaitFor(string text)
-		{
-			DateTime end = DateTime.Now.AddSeconds(15);
-			while (!Log.Contains(text))
-			{
-				Assert.True(DateTime.Now < end, "no '" + text + "' in:\n" + Log);
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-		}
-
-		string Log
-		{
-			get { lock (_log) return _log.ToString(); }
-		}
-
-		void ChangeMeter(string from, string to)
-		{
-			File.WriteAllText(_meterFile, Meter.Replace(from, to));
-			File.SetLastWriteTimeUtc(_meterFile, DateTime.UtcNow.AddSeconds(5));
 		}
 
 		[Fact]

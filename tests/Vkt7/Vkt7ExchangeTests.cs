@@ -1,10 +1,6 @@
 using System;
 using System.Collections;
 using System.Globalization;
-using System.IO;
-using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
 using InSAT.MasterOpc.Common;
 using InSAT.OPC;
 using Xunit;
@@ -15,7 +11,7 @@ namespace Tests.Vkt7
 	/// The VKT-7 driver (015) exchanging with its meter after Start: the stand-in module attached to
 	/// the device's helper as DriverHost attaches it, the meter read from a meter data file.
 	/// </summary>
-	public class Vkt7ExchangeTests : IDisposable
+	public class Vkt7ExchangeTests : Vkt7Harness
 	{
 		const string Meter = @"<Vkt7Meters><Meter net='1' adapter='0' version='33' model='2' organ='KOTEL-01' reportDay='5' scheme1='1' scheme2='4'>
 			<Archives hourStart='2026-10-20T00:00:00' hourEnd='2026-12-13T12:00:00' dayStart='2026-09-10T00:00:00' dayEnd='2026-12-12T00:00:00' />
@@ -24,80 +20,14 @@ namespace Tests.Vkt7
 			<CurrentItogi><Entry no='12' name='Qo' unit='Гкал' value='3456.789' /></CurrentItogi>
 			</Meter></Vkt7Meters>";
 
-		readonly StringWriter _log = new StringWriter();
-		readonly string _meterFile = Path.Combine(Path.GetTempPath(), "vkt7-meter-" + Guid.NewGuid().ToString("N") + ".xml");
-		readonly CultureInfo _culture = CultureInfo.DefaultThreadCurrentCulture;
-		readonly IDriver _driver;
-		readonly IDriverElement _device;
-
 		public Vkt7ExchangeTests()
+			: base(Meter)
 		{
-			File.WriteAllText(_meterFile, Meter);
-			Environment.SetEnvironmentVariable("VKT7_METER_FILE", _meterFile);
-			IDriverFactory factory = (IDriverFactory)Activator.CreateInstance(Assembly.Load("Torleria.Opc.Vkt7").GetType("Torleria.Opc.Vkt7.DriverFactory"));
-			factory.Services = new HostServices(_log);
-			_driver = factory.CreateDriver();
-			_device = _driver.AddChild(new ElementOptions("Device"), null);
-			DeviceModules.AxContainer.AttachControls(_device);
-		}
-
-		public void Dispose()
-		{
-			_driver.Stop();
-			_driver.Dispose();
-			CultureInfo.DefaultThreadCurrentCulture = _culture;
-			Environment.SetEnvironmentVariable("VKT7_METER_FILE", null);
-			File.Delete(_meterFile);
-		}
-
-		IRuntimeElement Add(IDriverElement parent, ElementOptions options, string name, bool subscribed)
-		{
-			return (IRuntimeElement)parent.AddChild(options, new ItemCallback(name, subscribed ? TimeSpan.FromMilliseconds(200) : TimeSpan.Zero, _log));
-		}
-
-		IRuntimeElement Add(string kind, bool subscribed)
-		{
-			return Add(_device, new ElementOptions(kind), kind.Substring(kind.IndexOf('.') + 1), subscribed);
-		}
-
-		IRuntimeElement Link(string connectType, TimeSpan callTime, TimeSpan callPeriod)
-		{
-			return Add(_device, Vkt7DriverTests.Connection(connectType, "COM1", callTime, callPeriod), "link", true);
-		}
-
-		void Start(params IRuntimeElement[] subscribed)
-		{
-			_driver.Start();
-			foreach (IRuntimeElement element in subscribed)
-				element.OnChange();
-		}
-
-		/// <summary>Runs the message loop (the driver's timer) until the log holds the text.</summary>
-		void WaitFor(string text)
-		{
-			DateTime end = DateTime.Now.AddSeconds(25);
-			while (!Log.Contains(text))
-			{
-				Assert.True(DateTime.Now < end, "no '" + text + "' in:\n" + Log);
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-		}
-
-		string Log
-		{
-			get { lock (_log) return _log.ToString(); }
 		}
 
 		void Read(IRuntimeElement element, string name)
 		{
 			element.Read(new HostAnswer(name, _log));
-		}
-
-		void ChangeMeter(string from, string to)
-		{
-			File.WriteAllText(_meterFile, Meter.Replace(from, to));
-			File.SetLastWriteTimeUtc(_meterFile, DateTime.UtcNow.AddSeconds(5));
 		}
 
 		/// <summary>Records what is pushed to it.</summary>
