@@ -21,8 +21,10 @@ namespace Torleria.Opc
     #region IHistoricAdvising Members
     public void Cancel()
     {
-      // The device read is removed first, then this advising leaves the item's list.
+      // The device read is removed first, then this advising leaves the item's list and stops
+      // getting the polled archive data.
       item._device.RemoveItemFromArchRead(item);
+      if (item._AdviseSubscribeReading == answer) item._AdviseSubscribeReading = null;
       item.advisings.Remove(this);
     }
 
