@@ -16,6 +16,7 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Xml;
+using DeviceModules;
 
 namespace PYRAMIDMODULELib
 {
@@ -24,27 +25,12 @@ namespace PYRAMIDMODULELib
 	{
 		const int RET_OK = 0, RET_DEV_NOT_FOUND = -1, RET_FATAL_ERROR = -2, NO_DESCR_IN_TABLE = 3;
 
-		/// <summary>Open lines by the handle GetPtrOnCommPort hands out.</summary>
-		static readonly Hashtable _lines = new Hashtable();
-		static int _lastHandle;
-
 		string _pyramidPath;
-		Line _line;
+		MeterLine<Hashtable> _line;
 		bool _ownsLine;
 		int _netAddress;
 		string _description;
 		string _lastError = "";
-
-		/// <summary>One open line and the meters on it.</summary>
-		class Line
-		{
-			public int Handle;
-			public int ConnectType;
-			public bool Open = true;
-			public string File;
-			public DateTime Stamp;
-			public Hashtable Meters = new Hashtable();
-		}
 
 		class Meter
 		{
@@ -81,9 +67,7 @@ namespace PYRAMIDMODULELib
 			string file = Environment.GetEnvironmentVariable("PYRAMID_METER_FILE");
 			if (string.IsNullOrEmpty(file) || !System.IO.File.Exists(file))
 				return Fail(RET_DEV_NOT_FOUND, "Нет связи: на линии нет счётчиков (PYRAMID_METER_FILE)");
-			Line line = new Line();
-			line.ConnectType = Convert.ToInt32(vConnectType);
-			line.File = file;
+			MeterLine<Hashtable> line = new MeterLine<Hashtable>(file, Convert.ToInt32(vConnectType));
 			try
 			{
 				Load(line);
@@ -92,11 +76,7 @@ namespace PYRAMIDMODULELib
 			{
 				return Fail(RET_FATAL_ERROR, e.Message);
 			}
-			lock (_lines)
-			{
-				line.Handle = ++_lastHandle;
-				_lines[line.Handle] = line;
-			}
+			line.Register();
 			_line = line;
 			_ownsLine = true;
 			return RET_OK;
@@ -112,8 +92,7 @@ namespace PYRAMIDMODULELib
 
 		public object SetPtrOnCommPort(object pCommPort)
 		{
-			lock (_lines)
-				_line = (Line)_lines[Convert.ToInt32(pCommPort)];
+			_line = MeterLine<Hashtable>.Find(pCommPort);
 			_ownsLine = false;
 			return _line == null ? Fail(RET_FATAL_ERROR, "Линия не открыта") : RET_OK;
 		}
@@ -195,11 +174,7 @@ namespace PYRAMIDMODULELib
 		public object Disconnect()
 		{
 			if (_line != null && _ownsLine)
-			{
-				_line.Open = false;
-				lock (_lines)
-					_lines.Remove(_line.Handle);
-			}
+				_line.Close();
 			_line = null;
 			return RET_OK;
 		}
@@ -225,7 +200,7 @@ namespace PYRAMIDMODULELib
 			{
 				try
 				{
-					if (System.IO.File.GetLastWriteTimeUtc(_line.File) != _line.Stamp)
+					if (_line.Changed)
 						Load(_line);
 				}
 				catch (Exception e)
@@ -248,12 +223,12 @@ namespace PYRAMIDMODULELib
 			return item == null ? Fail(NO_DESCR_IN_TABLE, "Нет описания параметра " + vId) : RET_OK;
 		}
 
-		static void Load(Line line)
+		static void Load(MeterLine<Hashtable> line)
 		{
 			line.Stamp = System.IO.File.GetLastWriteTimeUtc(line.File);
 			XmlDocument doc = new XmlDocument();
 			doc.Load(line.File);
-			line.Meters.Clear();
+			line.Meters = new Hashtable();
 			foreach (XmlElement m in doc.SelectNodes("/PyramidMeters/Meter"))
 			{
 				Meter meter = new Meter();

@@ -31,6 +31,7 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using AxVKT7MODULELib;
+using DeviceModules;
 
 namespace VKT7MODULELib
 {
@@ -45,11 +46,7 @@ namespace VKT7MODULELib
 		static readonly string[] Records = { "ArchiveHour", "ArchiveDaily", "ArchiveMonth", "Itogi", "Current", "CurrentItogi" };
 		static readonly Encoding Ansi = Encoding.GetEncoding(1251);
 
-		/// <summary>Open lines by the handle GetCommPortPtr hands out.</summary>
-		static readonly Hashtable _lines = new Hashtable();
-		static int _lastHandle;
-
-		Line _line;
+		MeterLine<XmlDocument> _line;
 		bool _ownsLine;
 		int _net = -1, _adapter, _addressing;
 		int _valueType = 4;
@@ -58,16 +55,6 @@ namespace VKT7MODULELib
 		volatile bool _interrupted;
 
 		public event Vkt7CommEventHandler CommEvent;
-
-		class Line
-		{
-			public int Handle;
-			public int ConnectType;
-			public bool Open = true;
-			public string File;
-			public DateTime Stamp;
-			public XmlDocument Meters;
-		}
 
 		public int m_IsModemConnected
 		{
@@ -91,9 +78,7 @@ namespace VKT7MODULELib
 					Thread.Sleep(Convert.ToInt32(errTimeout) * 1000);
 				if (string.IsNullOrEmpty(file) || !File.Exists(file))
 					continue;
-				Line line = new Line();
-				line.ConnectType = Convert.ToInt32(connectType);
-				line.File = file;
+				MeterLine<XmlDocument> line = new MeterLine<XmlDocument>(file, Convert.ToInt32(connectType));
 				try
 				{
 					Load(line);
@@ -102,11 +87,7 @@ namespace VKT7MODULELib
 				{
 					return Fail(e.Message);
 				}
-				lock (_lines)
-				{
-					line.Handle = ++_lastHandle;
-					_lines[line.Handle] = line;
-				}
+				line.Register();
 				_line = line;
 				_ownsLine = true;
 				return DONE;
@@ -132,11 +113,7 @@ namespace VKT7MODULELib
 		public object Disconnect()
 		{
 			if (_line != null && _ownsLine)
-			{
-				_line.Open = false;
-				lock (_lines)
-					_lines.Remove(_line.Handle);
-			}
+				_line.Close();
 			_line = null;
 			return DONE;
 		}
@@ -153,8 +130,7 @@ namespace VKT7MODULELib
 
 		public void SetCommPortPtr(ref object pCommPort)
 		{
-			lock (_lines)
-				_line = (Line)_lines[Convert.ToInt32(pCommPort)];
+			_line = MeterLine<XmlDocument>.Find(pCommPort);
 			_ownsLine = false;
 		}
 
@@ -346,7 +322,7 @@ namespace VKT7MODULELib
 			{
 				try
 				{
-					if (File.GetLastWriteTimeUtc(_line.File) != _line.Stamp)
+					if (_line.Changed)
 						Load(_line);
 				}
 				catch (Exception e)
@@ -373,7 +349,7 @@ namespace VKT7MODULELib
 			return DONE;
 		}
 
-		static void Load(Line line)
+		static void Load(MeterLine<XmlDocument> line)
 		{
 			line.Stamp = File.GetLastWriteTimeUtc(line.File);
 			XmlDocument doc = new XmlDocument();
