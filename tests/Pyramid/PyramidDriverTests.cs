@@ -192,33 +192,14 @@ namespace Tests.Pyramid
 				driver.Start();
 				try
 				{
-					object groups = Field(driver, "_SameCommDevArray");
-					int count = (int)Call(groups, "GetCount");
-					string[] names = new string[count];
 					Hashtable letters = new Hashtable { { a, "a" }, { b, "b" }, { c, "c" }, { d, "d" }, { e, "e" } };
-					for (int i = 0; i < count; i++)
-					{
-						object group = Call(groups, "GetAt", i);
-						for (int j = 0; j < (int)Call(group, "GetCount"); j++)
-							names[i] += letters[Call(group, "GetAt", j)];
-					}
-					Assert.Equal(new[] { "ad", "b", "c", "e" }, names);
+					Assert.Equal(new[] { "ad", "b", "c", "e" }, DriverReflection.PortGroups(driver, letters));
 				}
 				finally
 				{
 					driver.Stop();
 				}
 			}
-		}
-
-		static object Field(object target, string name)
-		{
-			return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-		}
-
-		static object Call(object target, string name, params object[] args)
-		{
-			return target.GetType().GetMethod(name).Invoke(target, args);
 		}
 	}
 }

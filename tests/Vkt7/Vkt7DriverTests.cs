@@ -6,6 +6,7 @@ using System.Text;
 using System.Xml;
 using InSAT.MasterOpc.Common;
 using Xunit;
+using static Tests.DriverReflection;
 
 namespace Tests.Vkt7
 {
@@ -155,16 +156,8 @@ namespace Tests.Vkt7
 			// ten variables: within the demo limit
 			driver.Start();
 
-			object groups = Field(driver, "_SameCommDevArray");
 			Hashtable letters = new Hashtable { { a, "a" }, { b, "b" }, { c, "c" } };
-			string[] names = new string[(int)Call(groups, "GetCount")];
-			for (int i = 0; i < names.Length; i++)
-			{
-				object group = Call(groups, "GetAt", i);
-				for (int j = 0; j < (int)Call(group, "GetCount"); j++)
-					names[i] += letters[Call(group, "GetAt", j)];
-			}
-			Assert.Equal(new[] { "ac", "b" }, names);
+			Assert.Equal(new[] { "ac", "b" }, DriverReflection.PortGroups(driver, letters));
 			// each reader thread opens its line through the module's wrapper, which Mono leaves
 			// without its ActiveX control
 			Assert.Contains("InvalidActiveXStateException", _log.ToString());
@@ -229,26 +222,6 @@ namespace Tests.Vkt7
 		static object[] Describe(object attr)
 		{
 			return new object[] { Field(attr, "_Entry"), Field(attr, "_Channel"), Field(attr, "_Slot"), Field(attr, "BigSourceName").ToString() };
-		}
-
-		static object Field(object target, string name)
-		{
-			for (Type type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (field != null)
-					return field.GetValue(target);
-			}
-			throw new MissingFieldException(target.GetType().Name, name);
-		}
-
-		static object Call(object target, string name, params object[] args)
-		{
-			foreach (MethodInfo method in target.GetType().GetMethods())
-				if (method.Name == name && method.GetParameters().Length == args.Length
-					&& (args.Length == 0 || method.GetParameters()[0].ParameterType == args[0].GetType()))
-					return method.Invoke(target, args);
-			throw new MissingMethodException(target.GetType().Name, name);
 		}
 	}
 }
