@@ -31,6 +31,14 @@ namespace Tests
 			throw new MissingMethodException(target.GetType().Name, name);
 		}
 
+		/// <summary>A refusal of the driver's: its own UserException, which a host's catch can tell apart.</summary>
+		public static Exception Refused(Action call)
+		{
+			Exception refusal = Xunit.Assert.ThrowsAny<Exception>(call);
+			Xunit.Assert.Equal("Torleria.Opc.UserException", refusal.GetType().FullName);
+			return refusal;
+		}
+
 		/// <summary>Each port group of the started driver, its devices named by their letters.</summary>
 		public static string[] PortGroups(IDriver driver, Hashtable letters)
 		{

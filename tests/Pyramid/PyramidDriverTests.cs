@@ -127,19 +127,19 @@ namespace Tests.Pyramid
 		{
 			using (IDriver driver = CreateDriver())
 			{
-				Exception top = Assert.Throws<Exception>(() => driver.AddChild(new ElementOptions("Current").Add("Category", "Group"), Callback("g")));
+				Exception top = DriverReflection.Refused(() => driver.AddChild(new ElementOptions("Current").Add("Category", "Group"), Callback("g")));
 				Assert.Contains("На верхнем уровне возможно создание только переменных типа 'Устройство'", top.Message);
 
 				IDriverElement device = driver.AddChild(Device(), Callback("device"));
 				device.AddChild(Connection("IP network", "COM1"), Callback("link"));
 
-				Exception second = Assert.Throws<Exception>(() => device.AddChild(Connection("IP network", "COM1"), Callback("link2")));
+				Exception second = DriverReflection.Refused(() => device.AddChild(Connection("IP network", "COM1"), Callback("link2")));
 				Assert.Contains("более одной переменной 'Канал связи'", second.Message);
-				Exception unknown = Assert.Throws<Exception>(() => device.AddChild(new ElementOptions("Archive").Add("Category", "Archive"), Callback("a")));
+				Exception unknown = DriverReflection.Refused(() => device.AddChild(new ElementOptions("Archive").Add("Category", "Archive"), Callback("a")));
 				Assert.Equal("Неизвестный тип категории для элемента с kind==Archive", unknown.Message);
-				Exception nested = Assert.Throws<Exception>(() => device.AddChild(Device(), Callback("d")));
+				Exception nested = DriverReflection.Refused(() => device.AddChild(Device(), Callback("d")));
 				Assert.Contains("не на верхнем уровне", nested.Message);
-				Exception noId = Assert.Throws<Exception>(() => device.AddChild(new ElementOptions("Energy").Add("Category", "DriverItem"), Callback("e")));
+				Exception noId = DriverReflection.Refused(() => device.AddChild(new ElementOptions("Energy").Add("Category", "DriverItem"), Callback("e")));
 				Assert.Contains("\"ID\"", noId.Message);
 				// each refusal is logged through the host's services too
 				Assert.Contains("kind==Archive", _log.ToString());
@@ -151,12 +151,12 @@ namespace Tests.Pyramid
 		{
 			using (IDriver driver = CreateDriver())
 			{
-				Exception none = Assert.Throws<Exception>(() => driver.Start());
+				Exception none = DriverReflection.Refused(() => driver.Start());
 				Assert.Contains("Не создано ни одной переменной типа 'Устройство'", none.Message);
 
 				IDriverElement device = driver.AddChild(Device(), Callback("device"));
 				device.AddChild(Item("Energy", 101), Callback("energy"));
-				Exception noLink = Assert.Throws<Exception>(() => driver.Start());
+				Exception noLink = DriverReflection.Refused(() => driver.Start());
 				Assert.Contains("'Канал связи'", noLink.Message);
 			}
 		}
@@ -174,7 +174,7 @@ namespace Tests.Pyramid
 			{
 				AddDevice(driver, "IP network", "COM1", 5);
 				AddDevice(driver, "IP network", "COM1", 4);
-				Exception refused = Assert.Throws<Exception>(() => driver.Start());
+				Exception refused = DriverReflection.Refused(() => driver.Start());
 				Assert.Equal("Превышено число разрешенных переменных для демо-версии! Разрешено 10, создано 11!", refused.Message);
 			}
 		}

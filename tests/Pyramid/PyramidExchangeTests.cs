@@ -14,6 +14,7 @@ namespace Tests.Pyramid
 		const string Meter = @"<PyramidMeters><Meter address='1' type='2' version='Pyramida-2.0'>
 			<Item id='101' type='double' value='12345.6' /><Item id='102' type='float' value='220.5' />
 			<Item id='103' type='uint' index='2' values='1500 2300 800 0' /><Item id='201' type='short' value='10' />
+			<Item id='202' type='short' value='1' />
 			</Meter></PyramidMeters>";
 
 		public PyramidExchangeTests()
@@ -59,6 +60,9 @@ namespace Tests.Pyramid
 
 			ChangeMeter("220.5", "219.75");
 			WaitFor("voltage OnData: 219.75 quality=0xC0");
+			// the meter's data status 10 (device not found) is a communication failure
+			ChangeMeter("value='220.5'", "value='219.75' status='10'");
+			WaitFor("voltage OnData: 219.75 quality=0x18");
 		}
 
 		[Fact]
@@ -80,7 +84,11 @@ namespace Tests.Pyramid
 		{
 			Connection(false);
 			IRuntimeElement limit = Item("limit", 201, 4, 0, 0, "NotList", false);
+			IRuntimeElement mode = Item("mode", 202, 4, 0, 0, "NotList", false);
 			Start();
+			// a write the meter refuses is answered with its error and leaves the queue
+			mode.Write("fast", new HostAnswer("mode", _log));
+			WaitFor("mode OnWrite: result 0xC0040006");
 			limit.Write((short)42, new HostAnswer("limit", _log));
 			WaitFor("limit OnWrite: result 0x00000000");
 			limit.Read(new HostAnswer("limit", _log));
@@ -113,6 +121,9 @@ namespace Tests.Pyramid
 
 			ChangeMeter("values='1500 2300 800 0'", "values='1500 2300 900 0'");
 			WaitFor("values OnData: [1500, 2300, 900, 0] quality=0xC0");
+			// the same values with another data status (4, data error) are pushed with their quality
+			ChangeMeter("values='1500 2300 800 0'", "values='1500 2300 900 0' status='4'");
+			WaitFor("values OnData: [1500, 2300, 900, 0] quality=0x1C");
 		}
 	}
 }

@@ -286,8 +286,8 @@ namespace Torleria.Opc
         }
         public class TDialMode
         {
-            public const string Impulse = "Тональный";
-            public const string Tone = "Импульсный";
+            public const string Impulse = "Импульсный";
+            public const string Tone = "Тональный";
         }
     }
     class DeviceArray

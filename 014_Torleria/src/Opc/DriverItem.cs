@@ -149,11 +149,13 @@ namespace Torleria.Opc
             //Сравним с предыдущим
             Boolean eq = false;
             // eq becomes true when the value differs from the one last sent. Arrays differ on a
-            // length mismatch or on the first unequal element. Scalars also differ when quality
-            // changes. Array quality is not compared.
+            // length mismatch or on the first unequal element. Both also differ when quality
+            // changes.
             if (_LastVal.Value.GetType().IsArray)
             {
-                if (_PrevVal.Value.GetType().IsArray)
+                if (!_LastVal.Quality.Equals(_PrevVal.Quality))
+                    eq = true;
+                else if (_PrevVal.Value.GetType().IsArray)
                 {
                     Array A = (Array)_LastVal.Value;
                     Array B = (Array)_PrevVal.Value;

@@ -200,8 +200,8 @@ namespace Torleria.Opc
                     {
                         // A dropped modem line or no active devices triggers a hang-up, a wait of
                         // _ConnectTout seconds, and a redial. Only a success (0) resets all
-                        // devices.
-                        if ( ((int)(TmpDev._PyramidHelper.m_IsModemConnected) < 1) || (nWork == 0) )
+                        // devices. The line is the first device's, which opened it.
+                        if ( ((int)(((PyramidDevice)_DevArray.GetAt(0))._PyramidHelper.m_IsModemConnected) < 1) || (nWork == 0) )
                         {                                                
                             Disconnect();
 							Thread.Sleep(CommSettings._ConnectTout*1000);

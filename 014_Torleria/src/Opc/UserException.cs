@@ -5,13 +5,12 @@ namespace Torleria.Opc
 	class UserException : System.Exception
 	{
 		/// <summary>
-		/// Logs through service, so service must not be null, then throws a plain Exception with
-		/// the same message.
+		/// Logs through service, so service must not be null.
 		/// </summary>
 		public UserException(string message, IServices service)
+			: base(message)
 		{   
 			service.Logger.AddMessage(message);
-			throw new System.Exception(message);
 		}
 	}
 }

@@ -416,7 +416,7 @@ namespace Torleria.Service
 				}
 
 				// Any other non-empty reply ends the attempt. A reply that held only CR/LF ends up
-				// empty and repeats the same command.
+				// empty and repeats the same command, at most five times.
 				if (output != "")
 				{
 					SetModemCommandMode();
@@ -424,6 +424,7 @@ namespace Torleria.Service
 					SendTextMessageToUser("Необрабатывамый ответ от модема: " + output);
 					return 0;
 				}
+				nRepeat++;
             
 				if (_ModemConnected > 0) break;
 			}   // while(true)

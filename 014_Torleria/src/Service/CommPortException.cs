@@ -8,12 +8,8 @@ namespace Torleria.Service
 	/// </summary>
 	class CommPortException : ApplicationException
 	{
-		/// <summary>
-		/// The desc argument is not used; every instance carries the fixed "Receive Thread
-		/// Exception" message.
-		/// </summary>
 		public CommPortException(string desc)
-            : base("Receive Thread Exception")
+            : base(desc)
 		{
 			
 		}
@@ -24,13 +20,9 @@ namespace Torleria.Service
 	}
 	class UserException : Exception
 	{
-		/// <summary>
-		/// The constructor throws a plain Exception with the message, so a catch for UserException
-		/// never receives it.
-		/// </summary>
 		public UserException(string message)
+            : base(message)
 		{
-			throw new Exception(message);
 		}
 	}
 }

@@ -51,8 +51,8 @@ namespace Torleria.Opc.Pyramid
                 {
                     // Description files are read as Windows-1251 text.
                     System.Text.Encoding oEncodUTF8 = System.Text.Encoding.GetEncoding(1251);
-                    StreamReader sr = new StreamReader(all[j].FullName, oEncodUTF8);
-                    pxmlString += sr.ReadToEnd();
+                    using (StreamReader sr = new StreamReader(all[j].FullName, oEncodUTF8))
+                        pxmlString += sr.ReadToEnd();
                 }
             }
             // No folder, no files, or only empty files all lead to a placeholder map, so the

@@ -394,7 +394,7 @@ namespace Torleria.Opc.Pyramid
                         {
                             case 0: quality = OpcQuality.GOOD; break;  // OK
                             case 1: quality = OpcQuality.BAD; break; // NO_DATA
-                            case 2: quality = OpcQuality.CONFIG_ERROR; break; // DATA_OLD 
+                            case 2: quality = OpcQuality.UNCERTAIN; break; // DATA_OLD 
                             case 3: quality = OpcQuality.BAD; break; // NO_DESCR_IN_TABLE
                             case 4: quality = OpcQuality.OUT_OF_SERVICE; break; // DATA_ERROR
                             case 5: quality = OpcQuality.BAD; break; // NO_DATA_YET 
@@ -402,7 +402,7 @@ namespace Torleria.Opc.Pyramid
                             case 7: quality = OpcQuality.BAD; break; // OP_NOT_EXECUTED 
                             case 8: quality = OpcQuality.BAD; break; // UNKNOWN_ERR 
                             case 9: quality = OpcQuality.BAD; break; // TRY_AGAIN!  
-                            case 10: quality = OpcQuality.UNCERTAIN_EGU_EXCEEDED; break; // DEVICE_NOT_FOUND
+                            case 10: quality = OpcQuality.COMM_FAILURE; break; // DEVICE_NOT_FOUND
                             default: quality = OpcQuality.BAD; break;
                         }
                         break;
@@ -436,7 +436,9 @@ namespace Torleria.Opc.Pyramid
                 // value just written.
                 WriteNotSubscribedValues();
 
-                ItemAttributes attr = _ReadItems.GetAt(0);
+                ItemAttributes attr;
+                lock (_ReadItems)
+                    attr = _ReadItems.GetAt(0);
                 DriverItem item = attr._DriverItem;
 
                 if (ReadItem(item) < 1)
@@ -448,15 +450,16 @@ namespace Torleria.Opc.Pyramid
                 // UpdateSimpleRead is called before removal, so the completion is reported only
                 // for a read that succeeded.
                 item.UpdateSimpleRead();
-                _ReadItems.Remove(attr);
+                lock (_ReadItems)
+                    _ReadItems.Remove(attr);
             }
             return 1;
         }
 
         /// <summary>
         /// For each queued write, the device is written and then the item is read back so its
-        /// cached value reflects what the device holds. The item leaves the queue only after both
-        /// steps succeed.
+        /// cached value reflects what the device holds. The item leaves the queue after both steps
+        /// succeed, or at once when the write fails.
         /// </summary>
         public int WriteNotSubscribedValues()
         {
@@ -466,11 +469,16 @@ namespace Torleria.Opc.Pyramid
 
             while (_WriteItems.GetCount() > 0)
             {
-                ItemAttributes attr = _WriteItems.GetAt(0);
+                ItemAttributes attr;
+                lock (_WriteItems)
+                    attr = _WriteItems.GetAt(0);
                 DriverItem item = attr._DriverItem;
 
+                // A failed write has been answered with its error, so it leaves the queue.
                 if (WriteItem(item) < 1)
                 {
+                    lock (_WriteItems)
+                        _WriteItems.Remove(attr);
                     _Status = Status.SKIP;
                     return 0;
                 }
@@ -482,7 +490,8 @@ namespace Torleria.Opc.Pyramid
                     return 0;
                 }
 
-                _WriteItems.Remove(attr);
+                lock (_WriteItems)
+                    _WriteItems.Remove(attr);
             }
             return 1;
         }
@@ -846,8 +855,7 @@ namespace Torleria.Opc.Pyramid
 
             _deviceConnected.WaitOne();
 
-            // The lock covers only the enqueue. The work loop reads and removes entries without
-            // taking this lock.
+            // The work loop takes the same lock to read and remove entries.
             lock (_ReadItems)
             {
                 if (_ReadItems.Find(item._iAttr) == null)

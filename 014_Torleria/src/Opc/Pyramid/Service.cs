@@ -28,7 +28,7 @@ namespace Torleria.Opc.Pyramid
             }
             catch
             {
-                UserException ex = new UserException("ReverseBytes", Service);
+                throw new UserException("ReverseBytes", Service);
             }
         }
 
