@@ -124,12 +124,12 @@ namespace Torleria.Opc
         {
             try
             {
-                // Any exception, including the ThreadAbortException raised by StopAll, ends the
-                // thread silently here.
+                // Any exception ends the thread here; all but the ThreadAbortException raised by
+                // StopAll are logged.
                 Thread.Sleep(1000);
                 MainThread();
             }
-            catch (Exception) { }
+            catch (Exception ex) { if (!(ex is ThreadAbortException)) _Services.Logger.AddMessage(ex.Message); }
         }
 
         /// <summary>

@@ -8,13 +8,11 @@ namespace Torleria.Opc
   class UserException : Exception
   {
     public UserException(string message, IServices service)
+      : base(message)
     {
       // A null service skips only the logging.
       if ( service != null )
         service.Logger.AddMessage( message );
-      // The constructor throws a plain Exception, so no UserException object ever reaches a catch
-      // block.
-      throw new Exception(message);
     }
   }
 

@@ -113,19 +113,19 @@ namespace Tests.Vkt7
 		public void TreeRefusesWhatTheDriverDoesNotAccept()
 		{
 			IDriver driver = Factory().CreateDriver();
-			Exception top = Assert.Throws<Exception>(() => driver.AddChild(new ElementOptions("AllVariables"), null));
+			Exception top = DriverReflection.Refused(() => driver.AddChild(new ElementOptions("AllVariables"), null));
 			Assert.Contains("На верхнем уровне возможно создание только переменных типа 'Устройство'", top.Message);
 
 			IDriverElement device = driver.AddChild(new ElementOptions("Device"), null);
-			Exception unknown = Assert.Throws<Exception>(() => device.AddChild(new ElementOptions("AllVariables.Current.Wi3"), null));
+			Exception unknown = DriverReflection.Refused(() => device.AddChild(new ElementOptions("AllVariables.Current.Wi3"), null));
 			Assert.Equal("Неизвестный тип переменной kind==AllVariables.Current.Wi3!", unknown.Message);
-			Exception nested = Assert.Throws<Exception>(() => device.AddChild(new ElementOptions("Device"), null));
+			Exception nested = DriverReflection.Refused(() => device.AddChild(new ElementOptions("Device"), null));
 			Assert.Contains("не на верхнем уровне", nested.Message);
 			ElementOptions noPort = new ElementOptions("Connection").Add("ConnectType", "IP network");
-			Exception link = Assert.Throws<Exception>(() => device.AddChild(noPort, null));
+			Exception link = DriverReflection.Refused(() => device.AddChild(noPort, null));
 			Assert.Contains("'COM-порт' переменной 'Канал связи'", link.Message);
 			IDriverElement item = device.AddChild(new ElementOptions("AllVariables.Common.DevModel"), null);
-			Exception property = Assert.Throws<Exception>(() => item.AddChild(new ElementOptions("Unit"), null));
+			Exception property = DriverReflection.Refused(() => item.AddChild(new ElementOptions("Unit"), null));
 			Assert.Contains("DriverItem.AddChild", property.Message);
 			// each refusal is logged through the host's services too
 			Assert.Contains("kind==AllVariables.Current.Wi3", _log.ToString());
@@ -135,14 +135,14 @@ namespace Tests.Vkt7
 		public void StartRefusesNoDeviceADeviceWithoutConnectionAndMoreThanTenVariables()
 		{
 			IDriver driver = Factory().CreateDriver();
-			Assert.Contains("Не создано ни одной переменной типа 'Устройство'", Assert.Throws<Exception>(() => driver.Start()).Message);
+			Assert.Contains("Не создано ни одной переменной типа 'Устройство'", DriverReflection.Refused(() => driver.Start()).Message);
 			driver.AddChild(new ElementOptions("Device"), null);
-			Assert.Contains("'Канал связи'", Assert.Throws<Exception>(() => driver.Start()).Message);
+			Assert.Contains("'Канал связи'", DriverReflection.Refused(() => driver.Start()).Message);
 
 			driver = Factory().CreateDriver();
 			AddDevice(driver, "IP network", "COM1", 6);
 			AddDevice(driver, "Непосредственное", "COM1", 5);
-			Exception refused = Assert.Throws<Exception>(() => driver.Start());
+			Exception refused = DriverReflection.Refused(() => driver.Start());
 			Assert.Equal("Превышено число разрешенных переменных для демо-версии! Разрешено 10, создано 11!", refused.Message);
 		}
 
@@ -180,9 +180,17 @@ namespace Tests.Vkt7
 			BitConverter.GetBytes(1).CopyTo(data, entry + 30);
 			BitConverter.GetBytes(7).CopyTo(data, at + 1811);
 			data[at + 1815] = 1; data[at + 1816] = 2; data[at + 1817] = 1; data[at + 1818] = 0xAA;
+			// entry 44, a flag of one character, width 1, used: '*' reads 1
+			int flag = at + 9 + 44 * 34;
+			data[flag] = (byte)'*'; data[flag + 12] = 1;
+			BitConverter.GetBytes(1).CopyTo(data, flag + 30);
 
 			object record = Activator.CreateInstance(DriverAssembly.GetType("Torleria.Opc.Vkt7.TDataRecord"), true);
 			Call(record, "FillByArray", data, at);
+			// filled again, as each new record from the meter is, the flag reads the same
+			Call(record, "FillByArray", data, at);
+			object flagText = ((Array)Field(Field(record, "m_Record"), "m_strValue")).GetValue(44);
+			Assert.Equal(1.0, Convert.ToDouble(((Array)Field(flagText, "_objValue")).GetValue(0)));
 
 			Assert.Equal(new DateTime(2024, 3, 5, 14, 30, 15, 250), Field(record, "_Chrono"));
 			object value = ((Array)Field(Field(record, "m_Record"), "m_value")).GetValue(52);

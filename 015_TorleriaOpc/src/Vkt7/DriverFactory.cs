@@ -28,15 +28,9 @@ namespace Torleria.Opc.Vkt7
 		public IDriver CreateDriver()
 		{
 		  _Services.Logger.AddMessage( "Создается новый драйвер" );
-		  try
-		  {
-		    return new MainDriver( _Services );
-		  }
-		  finally
-		  {
-		    // Runs in finally, so "created" is logged even if the MainDriver constructor throws.
-		    _Services.Logger.AddMessage("Драйвер создан");
-		  }
+		  MainDriver driver = new MainDriver( _Services );
+		  _Services.Logger.AddMessage("Драйвер создан");
+		  return driver;
 		}
 
 		public IServices Services

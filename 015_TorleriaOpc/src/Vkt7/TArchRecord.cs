@@ -202,9 +202,8 @@ namespace Torleria.Opc.Vkt7
                     case 1:
                         if (Type > 43)
                         {
-                            // Character types append to the existing text, so it should be empty
-                            // beforehand.
-                            strValue._strValue[0] += archVal._Char();
+                            // Character types give their one character as the text.
+                            strValue._strValue[0] = archVal._Char().ToString();
                         }
                         else
                         {

@@ -95,10 +95,13 @@ namespace Torleria.Service
         /// </summary>
         public void OnTick()
         {
-            // A zero active interval does not fire the callback. It only loads the pending
-            // interval, so firing begins from the next tick.
+            // A zero active interval fires the callback on every tick, then loads the pending
+            // interval.
             if (Interval == TimeSpan.Zero)
             {
+                DateTime now = DateTime.Now;
+                FireCallback(now);
+                lastCallback = now;
                 interval = setInterval;
             }
             else
