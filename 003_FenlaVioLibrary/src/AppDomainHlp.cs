@@ -33,9 +33,9 @@ namespace FenlaVio.Library
 		/// </summary>
 		public AppDomainHlp( AppDomain appDomain )
 		{
-			// A domain given here leaves _domainLoaded false. Domain then creates a new domain in
-			// its place, and UnloadAppDomain does not unload the given one.
+			// A domain given here is used as if loaded here, and UnloadAppDomain unloads it.
 			_appDomain = appDomain;
+			_domainLoaded = true;
 		}
 
 		/// <summary>
@@ -44,7 +44,8 @@ namespace FenlaVio.Library
 		public void LoadAppDomain(string domainName)
 		{
 			// DomainEvidence and DomainSetup are read here, so they must be set before the first
-			// load.
+			// load. A domain loaded before is unloaded first.
+			UnloadAppDomain();
 			_appDomain = AppDomain.CreateDomain(domainName, DomainEvidence, DomainSetup);
 			_domainLoaded = true;
 		}

@@ -41,6 +41,7 @@ namespace FenlaVio.Library
             IPAddress baseIP = IPAddress.Parse(ipInterval.Substring(0, pos));
             IPAddress end = new IPAddress(baseIP.Address);
             int L = Int32.Parse(ipInterval.Substring(pos + 1));
+            baseIP = Long2Ip(Ip2Long(baseIP) & ~((1L << (32 - L)) - 1));
             end = Long2Ip(Ip2Long(baseIP) + (1 << (32 - L)) - 1);
             return new IPAddress[] { baseIP, end };
         }

@@ -297,6 +297,9 @@ namespace FenlaVio.Library
 		{
 			this.fbName=fbName;
 			this.isReadonly=isReadonly;
+			// The base constructor built the descriptors before isReadonly was set: build them again.
+			this._propsCollection=new PropertyDescriptorCollection(null);
+			this.CreatePropsCollection();
 		}
 
 		protected override void CreatePropsCollection()

@@ -163,6 +163,12 @@ namespace Tests.Library
 				Assert.Equal("TestDomain", created.FriendlyName);
 			}
 			Assert.Throws<AppDomainUnloadedException>(() => created.FriendlyName);
+
+			// a domain handed in is the one used, and unloaded with the helper
+			AppDomain given = AppDomain.CreateDomain("GivenDomain");
+			using (AppDomainHlp hlp = new AppDomainHlp(given))
+				Assert.Same(given, hlp.Domain);
+			Assert.Throws<AppDomainUnloadedException>(() => given.FriendlyName);
 		}
 
 		[Fact]
