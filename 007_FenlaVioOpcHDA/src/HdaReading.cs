@@ -100,6 +100,7 @@ namespace FenlaVio.Opc.HDA
 		{
 			Result = unchecked((int)0x80004005);
 			Values = null;
+			valueArchive.Clear();
 		}
 		/// <summary>
 		/// Appends each batch instead of replacing it and never calls OnReadComplete, so advise
