@@ -840,7 +840,7 @@ namespace JalveVex.Windows.Actions
 					_actions.Dispose();
 					_actions = null;
 				}
-				_imageList = null;
+				ImageList = null;
 			}
 			base.Dispose(disposing);
 
@@ -1144,6 +1144,17 @@ namespace JalveVex.Windows.Actions
             }
         }
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            // Leaves the action list and the tooltip, so neither keeps a disposed component.
+            if (disposing)
+            {
+                ActionList = null;
+                ToolTip = null;
+            }
+            base.Dispose(disposing);
+        }
     }
     #endregion
     #endregion ActionList and ActionListToolTip related stuff

@@ -17,7 +17,7 @@ namespace JalveVex.Windows.Actions.Internals
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
-            if (destinationType == typeof(string))
+            if (destinationType == typeof(string) && value != null)
             {
                 // Uses the value's own ToString, so the shown text is whatever the action type
                 // returns there.

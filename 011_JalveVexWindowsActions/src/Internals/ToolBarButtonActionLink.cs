@@ -13,17 +13,20 @@ namespace JalveVex.Windows.Actions.Internals
             : base(toolBarButton, action)
 		{
 			// Click events come from the parent ToolBar, so the button must already be on a
-			// toolbar when the link is created.
-			ToolBarButton.Parent.ButtonClick += new ToolBarButtonClickEventHandler(ToolBarButtonClick);
+			// toolbar when the link is created. That toolbar is kept to unsubscribe from.
+			_toolBar = ToolBarButton.Parent;
+			_toolBar.ButtonClick += new ToolBarButtonClickEventHandler(ToolBarButtonClick);
 		}
+
+		private ToolBar _toolBar;
 
         protected override void Dispose(bool disposing)
         {
-            // The button may have left its toolbar, so the handler is detached only while a parent
-            // exists.
-            if (disposing && ToolBarButton.Parent != null)
+            // The handler is detached from the toolbar it was attached to, even if the button has
+            // left it since.
+            if (disposing)
             {
-                ToolBarButton.Parent.ButtonClick -= new ToolBarButtonClickEventHandler(ToolBarButtonClick);
+                _toolBar.ButtonClick -= new ToolBarButtonClickEventHandler(ToolBarButtonClick);
             }
 
             base.Dispose (disposing);

@@ -137,7 +137,7 @@ namespace JalveVex.Windows.Actions.Tree
 				set
 				{
 					_action = value;
-					if (_action == null)
+					if (_action == null && Container != null)
 						Container.Remove(this);
 				}
 			}
