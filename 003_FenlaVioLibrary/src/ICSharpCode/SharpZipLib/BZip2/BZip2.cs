@@ -15,20 +15,15 @@ namespace ICSharpCode.SharpZipLib.BZip2
 		{
 			// Copies byte by byte until ReadByte returns -1. It flushes but leaves both streams
 			// open for the caller.
-			Stream destStream = outstream;
-			Stream sourceStream = instream;
-
-			BZip2InputStream destInflater = new BZip2InputStream(sourceStream);
+			BZip2InputStream inflater = new BZip2InputStream(instream);
 			
-			int b = (int) destInflater.ReadByte();
+			int b = inflater.ReadByte();
 			while (b != -1) {
-				destStream.WriteByte((byte)b);
-				b = destInflater.ReadByte();
+				outstream.WriteByte((byte)b);
+				b = inflater.ReadByte();
 			}
 
-			destStream.Flush();
-
-			return;
+			outstream.Flush();
 		}
 
 		/// <summary>
@@ -40,22 +35,19 @@ namespace ICSharpCode.SharpZipLib.BZip2
 		/// </param>
 		public static void Compress(Stream instream, Stream outstream, int blockSize)
 		{
-			Stream source = instream;
-			Stream destination = outstream;
-
 			// The first byte is read before the output stream exists. An empty input skips the
 			// loop, but bzos is still closed.
-			int bufferLength = source.ReadByte();
+			int b = instream.ReadByte();
 
-			BZip2OutputStream bzos = new BZip2OutputStream(destination, blockSize);
-			while ( bufferLength != -1 ) {
-				bzos.WriteByte((byte)bufferLength);
-				bufferLength = source.ReadByte();
+			BZip2OutputStream bzos = new BZip2OutputStream(outstream, blockSize);
+			while ( b != -1 ) {
+				bzos.WriteByte((byte)b);
+				b = instream.ReadByte();
 			}
 
 			// Unlike Decompress, both streams are closed here. Closing bzos writes the final
 			// block, and without it the output is incomplete.
-			source.Close();
+			instream.Close();
 			bzos.Close();
 			
 		}
