@@ -19,7 +19,7 @@ namespace FenlaVio.Library
                 // Only the low 32 bits are used. The uint cast keeps the constructor argument
                 // within 0..0xFFFFFFFF.
                 return new IPAddress(
-                    (long)(uint)IPAddress.HostToNetworkOrder((int)ip));
+                    (uint)IPAddress.HostToNetworkOrder((int)ip));
             }
             catch (Exception ex)
             {
@@ -34,15 +34,14 @@ namespace FenlaVio.Library
             // An address without a prefix is returned as both ends of the range.
             if (pos < 0)
             {
-                IPAddress addSingle = IPAddress.Parse(ipInterval);
-                return new IPAddress[] { addSingle, addSingle };
+                IPAddress address = IPAddress.Parse(ipInterval);
+                return new IPAddress[] { address, address };
             }
 
             IPAddress baseIP = IPAddress.Parse(ipInterval.Substring(0, pos));
-            IPAddress end = new IPAddress(baseIP.Address);
-            int L = Int32.Parse(ipInterval.Substring(pos + 1));
-            baseIP = Long2Ip(Ip2Long(baseIP) & ~((1L << (32 - L)) - 1));
-            end = Long2Ip(Ip2Long(baseIP) + (1 << (32 - L)) - 1);
+            int prefixLength = Int32.Parse(ipInterval.Substring(pos + 1));
+            baseIP = Long2Ip(Ip2Long(baseIP) & ~((1L << (32 - prefixLength)) - 1));
+            IPAddress end = Long2Ip(Ip2Long(baseIP) + (1 << (32 - prefixLength)) - 1);
             return new IPAddress[] { baseIP, end };
         }
     }
