@@ -142,7 +142,7 @@ namespace FenlaVio.Library
 		{
 			get
 			{
-				return PropDesc.ComponentType;;
+				return PropDesc.ComponentType;
 			}
 		}	
 	

@@ -102,9 +102,7 @@ namespace FenlaVio.Library.Xml
 	
 			ArrayList lines=new ArrayList();
 			AddChildsToStringsRec(lines, new ArrayList(), root.Childs);
-			string[][] strs=(string[][])lines.ToArray(typeof(string[]));
-
-			return strs;
+			return (string[][])lines.ToArray(typeof(string[]));
 		}
 
 		static void AddChildsToStringsRec(ArrayList destLines, ArrayList parentLine, SourceNode[] snodes)
@@ -125,8 +123,7 @@ namespace FenlaVio.Library.Xml
 			if (snode.Childs.Length==0)
 			{
 				// Snapshot copy, since parentLine is still shared with deeper calls.
-				string[] lines = (string[])parentLine.ToArray(typeof(string));;
-				destLines.Add(lines);
+				destLines.Add((string[])parentLine.ToArray(typeof(string)));
 			}
 			else
 			{
