@@ -188,8 +188,7 @@ namespace FenlaVio.Library.Logging
 					// For "messages.log" and a timer value of 12345 this gives
 					// "messages.12345.log". It is computed once, so later MainFilePath changes and
 					// rotations keep the same temp name.
-					string currentFileName = string.Format("{0}.{1}{2}", fileNameWithoutExtension, tickstring, ext);
-					_currentFileName = currentFileName;
+					_currentFileName = string.Format("{0}.{1}{2}", fileNameWithoutExtension, tickstring, ext);
 				}
 				return _currentFileName;
 			}

@@ -15,6 +15,6 @@ namespace FenlaVio.Library.Opc {
 		/// Both bits are set, so a flag test for Readable or for Writeable is true here.
 		/// </summary>
 		[DisplayName("Для чтения, для записи")]
-		ReadWriteable = 1 + 2
+		ReadWriteable = Readable | Writeable
 	}
 }
