@@ -215,7 +215,7 @@ namespace JalveVex.Windows.Shortcuts
 			{
 				// Keep the current modifiers, then replace only the key part. An empty string is
 				// treated as "None", which clears the key and leaves the modifiers.
-				Keys k = (Keys) (Keys & Keys.Modifiers);
+				Keys k = Keys & Keys.Modifiers;
 				if(value == String.Empty)
 					value = "None";
 				// The parsed text is OR-ed in unmasked, so text that itself names a modifier, like
@@ -226,7 +226,7 @@ namespace JalveVex.Windows.Shortcuts
 			}
 			get
 			{
-				Keys k = (Keys) (Keys & ~Keys.Modifiers);
+				Keys k = Keys & ~Keys.Modifiers;
 				return k.ToString();
 			}
 		}
@@ -235,7 +235,7 @@ namespace JalveVex.Windows.Shortcuts
 			// Each prefix goes in front of the text built so far, so the output order is Alt,
 			// Control, Shift, then the key, for example "Control+Shift+I". This is the form
 			// ConvertFrom parses back.
-			string s = Key.ToString();
+			string s = Key;
 			if(Shift)
 				s = "Shift+" + s;
 			if(Control)
@@ -269,7 +269,7 @@ namespace JalveVex.Windows.Shortcuts
 			{
 				// Empty looks only at the key part, so a shortcut holding only modifiers, such as
 				// Control alone, still counts as empty.
-				Keys k = (Keys) (Keys & ~(Keys.Shift | Keys.Control | Keys.Alt));
+				Keys k = Keys & ~(Keys.Shift | Keys.Control | Keys.Alt);
 				return k == Keys.None;
 			}
 			set
