@@ -11,7 +11,7 @@ namespace JalveVex.Windows.Actions.Tree
 		/// Required designer variable.
 		/// </summary>
 		private Container components = null;
-		private Container components2 = null;
+		private Container actionsComponents = null;
 
 		private const string DefaultText = "";
 		private string _text = DefaultText;
@@ -25,8 +25,8 @@ namespace JalveVex.Windows.Actions.Tree
 		private void AfterConstruction()
 		{
 			_subFolders = new BuildingFolderCollection(components);
-			components2 = new Container();
-			_actions = new BuildingActionCollection(components2);
+			actionsComponents = new Container();
+			_actions = new BuildingActionCollection(actionsComponents);
 		}
 
 		public BuildingFolder(IContainer container)
@@ -67,7 +67,7 @@ namespace JalveVex.Windows.Actions.Tree
 		{
 			get
 			{
-				return components2;
+				return actionsComponents;
 			}
 		}
 

@@ -48,7 +48,7 @@ namespace JalveVex.Windows.Actions.Internals
 						actionList.TestShortcut(key, ref result);
 						if (result)
 						{
-							m.Result = new IntPtr(0);
+							m.Result = IntPtr.Zero;
 							break;
 						}
 					}
@@ -56,8 +56,7 @@ namespace JalveVex.Windows.Actions.Internals
 				else if (m.Msg == ActionCore.ActionMessage)
 				{
                     // wParam carries the link hash code posted by ActionExecutor.
-                    int executionHash = (int) m.WParam;
-                    ActionCore.Executor.PerformLazyLinkExecute(executionHash);
+                    ActionCore.Executor.PerformLazyLinkExecute((int) m.WParam);
 
 					result = true;
 				}

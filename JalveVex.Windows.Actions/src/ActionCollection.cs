@@ -17,11 +17,10 @@ namespace JalveVex.Windows.Actions
 
         internal void Dispose()
         {
-            ActionEnumerator i = GetEnumerator();
-            while (i.MoveNext())
+            ActionEnumerator enumerator = GetEnumerator();
+            while (enumerator.MoveNext())
             {
-                Action a = i.Current;
-                a.Dispose();
+                enumerator.Current.Dispose();
             }
             // After this, Add and Remove have no list to notify.
             _actionList = null;
@@ -33,10 +32,10 @@ namespace JalveVex.Windows.Actions
         public int Add(Action value)
         {
             // The action is stored and linked before the Added notification goes out.
-            int a = InnerList.Add(value);
+            int index = InnerList.Add(value);
             value.SetActionList(_actionList);
             _actionList.FireActionChanged(value, ActionChangingType.Added);
-            return a;
+            return index;
         }
         /// <summary>
         /// 是否包含指定的Action
@@ -70,31 +69,31 @@ namespace JalveVex.Windows.Actions
         /// </summary>
         public sealed class ActionEnumerator : IEnumerator
         {
-            private readonly IEnumerator i;
+            private readonly IEnumerator inner;
 
             object IEnumerator.Current
             {
-                get { return i.Current; }
+                get { return inner.Current; }
             }
 
             public Action Current
             {
-                get { return (Action) i.Current; }
+                get { return (Action) inner.Current; }
             }
 
             public bool MoveNext()
             {
-                return i.MoveNext();
+                return inner.MoveNext();
             }
 
             public void Reset()
             {
-                i.Reset();
+                inner.Reset();
             }
 
             internal ActionEnumerator(IEnumerable source)
             {
-                i = source.GetEnumerator();
+                inner = source.GetEnumerator();
             }
         }
 

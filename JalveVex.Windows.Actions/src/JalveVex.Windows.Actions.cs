@@ -21,25 +21,25 @@ namespace JalveVex.Windows.Actions
 	public delegate void ActionExecuteEventHandler(object sender, ActionExecuteEventArgs e);
 	public class ActionExecuteEventArgs : EventArgs
 	{
-		private readonly Action componentName_ = null;
-		private readonly object senderName_ = null;
-		internal ActionExecuteEventArgs(Action aThis, object aSender)
+		private readonly Action action_ = null;
+		private readonly object sender_ = null;
+		internal ActionExecuteEventArgs(Action anAction, object aSender)
 		{
-			componentName_ = aThis;
-			senderName_ = aSender;
+			action_ = anAction;
+			sender_ = aSender;
 		}
-		public Action Action { get { return componentName_; } }
-		public object Sender { get { return senderName_; } }
+		public Action Action { get { return action_; } }
+		public object Sender { get { return sender_; } }
 	}
 	public delegate void ActionUpdateEventHandler(object sender, ActionUpdateEventArgs e);
 	public class ActionUpdateEventArgs : EventArgs
 	{
-		private readonly Action componentName_ = null;
-		internal ActionUpdateEventArgs(Action aThis)
+		private readonly Action action_ = null;
+		internal ActionUpdateEventArgs(Action anAction)
 		{
-			componentName_ = aThis;
+			action_ = anAction;
 		}
-		public Action Action { get { return componentName_; } }
+		public Action Action { get { return action_; } }
 	}
 	#endregion
 

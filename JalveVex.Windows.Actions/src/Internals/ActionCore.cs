@@ -48,7 +48,6 @@ namespace JalveVex.Windows.Actions.Internals
 			ActionListManager tempMan = _man;
 			_man = null;
 			tempMan.Dispose();
-			tempMan = null;
 			GC.Collect();
 		}
 

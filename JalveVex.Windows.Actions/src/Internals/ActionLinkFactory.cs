@@ -48,13 +48,13 @@ namespace JalveVex.Windows.Actions.Internals
 
             if (target != null)
             {
-                Type cachedType = target.GetType();
+                Type targetType = target.GetType();
                 do
                 {
-                    result = _actionLinkHash.Contains(cachedType);
+                    result = _actionLinkHash.Contains(targetType);
                     if (result) break;
-                    cachedType = cachedType.BaseType;
-                } while (cachedType != null);
+                    targetType = targetType.BaseType;
+                } while (targetType != null);
             }
 
             return result;
@@ -71,18 +71,18 @@ namespace JalveVex.Windows.Actions.Internals
             
             if ((target != null) && (action != null))
             {
-                Type cachedType = null;
-                Type actionLinkType = target.GetType();
+                Type actionLinkType = null;
+                Type targetType = target.GetType();
 
                 do
                 {
-                    cachedType = (Type) _actionLinkHash[actionLinkType];
-                    if (cachedType != null) break;
-                    actionLinkType = actionLinkType.BaseType;
-                } while (actionLinkType != null);
+                    actionLinkType = (Type) _actionLinkHash[targetType];
+                    if (actionLinkType != null) break;
+                    targetType = targetType.BaseType;
+                } while (targetType != null);
 
-                if (cachedType != null)
-                    result = ActionLink.CreateSpecifiedActionLink(cachedType, target, action);
+                if (actionLinkType != null)
+                    result = ActionLink.CreateSpecifiedActionLink(actionLinkType, target, action);
             }           
 
             return result;
