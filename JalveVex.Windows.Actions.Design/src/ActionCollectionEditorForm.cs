@@ -30,14 +30,14 @@ namespace JalveVex.Windows.Actions.Design
 		{
 			this._props.PropertyTabs.AddTabType(typeof(System.Windows.Forms.Design.EventsTab));
 			this.components.Add(this._props, "_props");
-			this.Refresh();
+			this.ShowSelectedAction();
 		}
 
 		/// <summary>
 		/// Shows the list's current selection in the grid, rebuilding the tabs for the newly
 		/// selected component.
 		/// </summary>
-		void Refresh()
+		void ShowSelectedAction()
 		{
 			// Null when nothing is selected, which leaves the grid empty.
 			this._props.SelectedObject = this._actions.SelectedItem;
@@ -183,7 +183,7 @@ namespace JalveVex.Windows.Actions.Design
 
 		private void _actions_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			this.Refresh();
+			this.ShowSelectedAction();
 		}
 	}
 }
