@@ -150,7 +150,7 @@ namespace Torleria.Opc
         {
         }
 
-        public virtual ItemAttributes SetItemAttributese(DriverItem item)
+        public virtual ItemAttributes SetItemAttributes(DriverItem item)
         {
             return null;
         }

@@ -40,7 +40,7 @@ namespace Torleria.Opc
         {
             _device = device;
             _Services = Services;
-            _iAttr = SetItemAttributese(options);
+            _iAttr = SetItemAttributes(options);
             ((PyramidDevice)device)._attributesArrayAll.Add(_iAttr);
             _timerSpySend = new Torleria.Service.TimeWatcher(_ParentSubscribePeriod, new Torleria.Service.TimeWatcher.CallbackDelegate(TimerSpySend));
         }
@@ -49,13 +49,13 @@ namespace Torleria.Opc
         /// Copies the required item properties into a new ItemAttributes. A missing property throws
         /// a UserException. Connection elements return defaults without reading any properties.
         /// </summary>
-        public ItemAttributes SetItemAttributese(IElementOptions options)
+        public ItemAttributes SetItemAttributes(IElementOptions options)
         {
             IProperty val = null;
-            ItemAttributes ITM = new ItemAttributes(this);
+            ItemAttributes attributes = new ItemAttributes(this);
 
             if (options.Kind == KindItems.KindConnection)
-                return ITM;
+                return attributes;
 
             //ID
 			val = options.Properties.Find("ID");
@@ -66,7 +66,7 @@ namespace Torleria.Opc
             }
             // These are unboxing casts, so a property whose stored type differs from the cast
             // throws InvalidCastException.
-            ITM._ID = (int)val.Value;
+            attributes._ID = (int)val.Value;
 
             //Type
             val = options.Properties.Find("Type");
@@ -75,7 +75,7 @@ namespace Torleria.Opc
                 string strError = String.Format("Не найдено обязательное свойство \"Type\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            ITM._Type = (ItemAttributes.ItemType)(int)(val.Value);
+            attributes._Type = (ItemAttributes.ItemType)(int)(val.Value);
 
             //SubType
             val = options.Properties.Find("SubType");
@@ -84,7 +84,7 @@ namespace Torleria.Opc
                 string strError = String.Format("Не найдено обязательное свойство \"SubType\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            ITM._SubType = (ItemAttributes.ItemType)(int)(val.Value);
+            attributes._SubType = (ItemAttributes.ItemType)(int)(val.Value);
 
             //ReadOnly
             val = options.Properties.Find("ReadOnly");
@@ -93,7 +93,7 @@ namespace Torleria.Opc
                 string strError = String.Format("Не найдено обязательное свойство \"ReadOnly\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            ITM._ReadOnly = (int)(val.Value);
+            attributes._ReadOnly = (int)(val.Value);
 
             //NonStatic
             val = options.Properties.Find("NonStatic");
@@ -102,7 +102,7 @@ namespace Torleria.Opc
                 string strError = String.Format("Не найдено обязательное свойство \"NonStatic\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            ITM._NonStatic = (int)(val.Value);
+            attributes._NonStatic = (int)(val.Value);
 
             //IsPar
             val = options.Properties.Find("IsPar");
@@ -111,7 +111,7 @@ namespace Torleria.Opc
                 string strError = String.Format("Не найдено обязательное свойство \"IsPar\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            ITM._IsPar = (int)(val.Value);
+            attributes._IsPar = (int)(val.Value);
 
             //ListMember
             val = options.Properties.Find("ListMember");
@@ -120,7 +120,7 @@ namespace Torleria.Opc
                 string strError = String.Format("Не найдено обязательное свойство \"ListMember\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            ITM._ListMember = (string)(val.Value);
+            attributes._ListMember = (string)(val.Value);
 
             //ArraySize
             val = options.Properties.Find("ArraySize");
@@ -129,9 +129,9 @@ namespace Torleria.Opc
                 string strError = String.Format("Не найдено обязательное свойство \"ArraySize\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            ITM._ArraySize = (int)(val.Value);
+            attributes._ArraySize = (int)(val.Value);
 
-            return ITM;
+            return attributes;
         }
 
         /// <summary>
@@ -147,14 +147,14 @@ namespace Torleria.Opc
             //Считаем значение и время последнего опроса
             _LastVal = _device.GetOpcValueByItem(this);
             //Сравним с предыдущим
-            Boolean eq = false;
-            // eq becomes true when the value differs from the one last sent. Arrays differ on a
+            Boolean changed = false;
+            // changed becomes true when the value differs from the one last sent. Arrays differ on a
             // length mismatch or on the first unequal element. Both also differ when quality
             // changes.
             if (_LastVal.Value.GetType().IsArray)
             {
                 if (!_LastVal.Quality.Equals(_PrevVal.Quality))
-                    eq = true;
+                    changed = true;
                 else if (_PrevVal.Value.GetType().IsArray)
                 {
                     Array A = (Array)_LastVal.Value;
@@ -162,7 +162,7 @@ namespace Torleria.Opc
 
                     if (A.Length != B.Length)
                     {
-                        eq = true;
+                        changed = true;
                     }
                     else
                     {
@@ -170,22 +170,22 @@ namespace Torleria.Opc
                         {
                             if (!A.GetValue(i).Equals(B.GetValue(i)))
                             {
-                                eq = true;
+                                changed = true;
                                 break;
                             }
                         }
                     }
                 }
                 else
-					eq = true;
+					changed = true;
             }
             else
             {
                 if ((!_LastVal.Value.Equals(_PrevVal.Value)) || (!_LastVal.Quality.Equals(_PrevVal.Quality)))
-                    eq = true;
+                    changed = true;
             }
             
-			if (eq)
+			if (changed)
                 UpdateValueToolkit();
         }
 
@@ -204,8 +204,7 @@ namespace Torleria.Opc
             _PrevVal = _LastVal;
 
             // The timestamp is converted to UTC before being handed to the host.
-            OpcValue gOpcVal = new OpcValue(_LastVal.Value, _LastVal.Quality, _LastVal.Time.ToUniversalTime());
-            return gOpcVal;
+            return new OpcValue(_LastVal.Value, _LastVal.Quality, _LastVal.Time.ToUniversalTime());
         }
 
         /// <summary>
