@@ -31,7 +31,7 @@ namespace Torleria.Opc
         /// <summary>
         /// Reader objects created on Start; Stop walks this list to stop each one.
         /// </summary>
-        private ArrayList _MultyDevicesReader = new ArrayList();
+        private ArrayList _MultyDevicesReaders = new ArrayList();
         private Timer _timer = new Timer();
 
         private DeviceArray _deviceElements = new DeviceArray();
@@ -71,9 +71,9 @@ namespace Torleria.Opc
             {
                 // Thread names are numbered from 1 in group order, for example md.MainThread(1)
                 // for the first group.
-                string gThreadName = String.Format("md.MainThread({0:d})", i + 1);
-                MultyDevicesReader _MDR = new MultyDevicesReader(_SameCommDevArray.GetAt(i), gThreadName, _Services);
-                _MultyDevicesReader.Add(_MDR);
+                string threadName = String.Format("md.MainThread({0:d})", i + 1);
+                MultyDevicesReader reader = new MultyDevicesReader(_SameCommDevArray.GetAt(i), threadName, _Services);
+                _MultyDevicesReaders.Add(reader);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Torleria.Opc
         }
         #endregion
 
-        #region DriverElement Members
+        #region IDriver Members
 
 		/// <summary>
 		/// Processes external time event
@@ -209,10 +209,10 @@ namespace Torleria.Opc
 		public void Stop()
 		{
             //Завершаем работу потока опросов устройств
-            for (int i = 0; i < _MultyDevicesReader.Count; i++)
+            for (int i = 0; i < _MultyDevicesReaders.Count; i++)
             {
-                MultyDevicesReader _MDR = (MultyDevicesReader)_MultyDevicesReader[i];
-                _MDR.StopAll();
+                MultyDevicesReader reader = (MultyDevicesReader)_MultyDevicesReaders[i];
+                reader.StopAll();
             }
 
             //Выключим таймер
@@ -229,25 +229,25 @@ namespace Torleria.Opc
 		public IDriverElement AddChild( IElementOptions options, IItemCallback callback )
 		{
 			IDriverElement addedElement = null;
-            //Проверяю Categori
-            IProperty properCategor = null;
+            //Проверяю Category
+            IProperty prop = null;
             // Only elements with Category equal to "Device" are accepted at the top level.
             // Anything else, including a missing Category, raises a UserException.
-            properCategor = options.Properties.Find("Category");
-            string Categori = (properCategor != null) ? (string)properCategor.Value : null;
-            if (properCategor != null)
+            prop = options.Properties.Find("Category");
+            string category = (prop != null) ? (string)prop.Value : null;
+            if (prop != null)
 			{
-                string gDevName = "";
+                string deviceName = "";
                 // DeviceName is optional, and an empty string is passed when it is absent.
-                properCategor = options.Properties.Find("DeviceName");
-                if (properCategor != null)
+                prop = options.Properties.Find("DeviceName");
+                if (prop != null)
                 {
-                    gDevName = (string)properCategor.Value;
+                    deviceName = (string)prop.Value;
                 }
 
-                if (Categori == "Device")
+                if (category == "Device")
                 {
-                    addedElement = new PyramidDevice(options, this, callback, _Services, gDevName);
+                    addedElement = new PyramidDevice(options, this, callback, _Services, deviceName);
                 }
 			}
 
