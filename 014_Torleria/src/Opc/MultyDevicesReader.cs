@@ -155,7 +155,7 @@ namespace Torleria.Opc
                     return; 
                 }
                 else 
-				if (TmpResult == -2)
+				if (TmpResult == PyramidDevice.RET_FATAL_ERROR)
                 {
                     return; 
                 }
@@ -282,27 +282,27 @@ namespace Torleria.Opc
 				for (int i = 0; i < _DevArray.GetCount(); i++)
 					((PyramidDevice)_DevArray.GetAt(i)).InitPyramidHelper();
 				Disconnect();
-				int	Port		= 0;
+				int	ConnectType		= 0;
 				Object	objPortNumber = 1;
 				int	BaudRate	= 9600;
-				int iPTT		= 0;
+				int DialMode		= 0;
 				string Phone		= "123";
-				string PortName	= String.Format("ATZ0\r\n");
-				Object objPTT		= null;
-				Object objModInit	= null;
+				string InitStr	= String.Format("ATZ0\r\n");
+				Object objReserved2		= null;
+				Object objReserved1	= null;
 			
 				switch(TmpDev._commSettings._ConnectType)
 				{
 					case "Непосредственное":
 						// The link type is mapped to a helper port mode: direct is 0, modem is 1,
 						// and IP is 2. An unknown type throws.
-						Port = 0;
+						ConnectType = 0;
 						break;
 					case "Модемное":
-						Port = 1;
+						ConnectType = 1;
 						break;
 					case "IP network":
-						Port = 2;
+						ConnectType = 2;
 						break;
 					default :
 						throw new UserException("Недопустимый параметр!", _Services);
@@ -318,20 +318,20 @@ namespace Torleria.Opc
 					// A name like "COM3" becomes 3. A name without a number makes int.Parse throw,
 					// which is caught below.
 					TmpCommName		        = TmpCommName.Replace("COM","");
-					objPortNumber	    = (Object)int.Parse(TmpCommName);
+					objPortNumber	    = int.Parse(TmpCommName);
 				}
 
 				BaudRate      = TmpDev._commSettings._BaudRate;
 
 				if (TmpDev._commSettings._ConnectType == "IP network")
 				{
-					PortName = TmpDev._commSettings._IPAddress;
+					InitStr = TmpDev._commSettings._IPAddress;
 				}
 				else
 				{
 					// For IP links this argument carries the address. Otherwise it carries the
 					// modem init string followed by CRLF.
-					PortName = String.Format("{0}\r\n",TmpDev._commSettings._InitStr);
+					InitStr = String.Format("{0}\r\n",TmpDev._commSettings._InitStr);
 				}
 
 				Phone         = TmpDev._commSettings._PhoneNumber;
@@ -341,10 +341,10 @@ namespace Torleria.Opc
 					// Pulse dialing maps to 0 and tone dialing to 1. Any other value throws, even
 					// for non-modem links.
 					case "Импульсный":
-						iPTT = 0;
+						DialMode = 0;
 						break;
 					case "Тональный":
-						iPTT = 1;
+						DialMode = 1;
 						break;
 					default:
 						throw new UserException("Недопустимый параметр!", _Services);
@@ -354,15 +354,15 @@ namespace Torleria.Opc
 				int nTout = TmpDev._commSettings._ConnectType == "Модемное" ? 120 : 25;
 
 				returnResult = (int)TmpDev._PyramidHelper.GetHardwareConnect(
-					(Object)Port,
-					(Object)objPortNumber, 
-					(Object)BaudRate, 
-					(Object)PortName, 
-					(Object)Phone, 
-					(Object)iPTT, 
-					(Object)nTout,
-					(Object)objModInit,
-					(Object)objPTT);
+					ConnectType,
+					objPortNumber, 
+					BaudRate, 
+					InitStr, 
+					Phone, 
+					DialMode, 
+					nTout,
+					objReserved1,
+					objReserved2);
 
                 if (returnResult != 0)
                 {
@@ -396,8 +396,7 @@ namespace Torleria.Opc
 			for (int i = 1; i < _DevArray.GetCount (); i++)
 			{
 				TmpDev = (PyramidDevice)_DevArray.GetAt(i);
-				TmpPortNumber = (int)TmpPortNumber;
-				returnResult = (int)TmpDev._PyramidHelper.SetPtrOnCommPort((object)(int)TmpPortNumber);
+				returnResult = (int)TmpDev._PyramidHelper.SetPtrOnCommPort((int)TmpPortNumber);
 				if (returnResult != 0)
 				{
 					throw new UserException( (string)TmpDev._PyramidHelper.GetLastError(), _Services );
