@@ -170,7 +170,7 @@ namespace Torleria.Opc.Pyramid
                     if (null == prop)
                         throw new UserException(String.Format("Некорректное значение свойства 'Тип соединения' переменной 'Канал связи'!"), _Services);
                     else
-                        strConnectType = (string)prop.Value; ;
+                        strConnectType = (string)prop.Value;
 
                     prop = options.Properties.Find("CommPort");
                     if (null == prop)
@@ -517,7 +517,7 @@ namespace Torleria.Opc.Pyramid
 
             switch (reply)
             {
-                case 0:
+                case RET_OK:
                     {
                         item.UpdateSimpleWrite(0);
                         break;
@@ -572,7 +572,7 @@ namespace Torleria.Opc.Pyramid
                 case ItemAttributes.ItemType.T_UNKNOWN:
                     {
                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                            val = new OpcValue((int)0, OpcQuality.COMM_FAILURE, DateTime.Now);
+                            val = new OpcValue(0, OpcQuality.COMM_FAILURE, DateTime.Now);
                         else
                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                         break;
@@ -620,7 +620,7 @@ namespace Torleria.Opc.Pyramid
                 case ItemAttributes.ItemType.T_S_LONG:
                     {
                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                            val = new OpcValue((int)0, OpcQuality.COMM_FAILURE, DateTime.Now);
+                            val = new OpcValue(0, OpcQuality.COMM_FAILURE, DateTime.Now);
                         else
                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                         break;
@@ -661,7 +661,7 @@ namespace Torleria.Opc.Pyramid
                 case ItemAttributes.ItemType.T_STRING:
                     {
                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                            val = new OpcValue((string)"", OpcQuality.COMM_FAILURE, DateTime.Now);
+                            val = new OpcValue("", OpcQuality.COMM_FAILURE, DateTime.Now);
                         else
                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                         break;
@@ -692,7 +692,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_UNKNOWN:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((int[])new int[1], OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new int[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -700,7 +700,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_U_CHAR:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((byte[])(new byte[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new byte[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -708,7 +708,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_S_CHAR:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((sbyte[])(new sbyte[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new sbyte[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -716,7 +716,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_U_INT:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((UInt16[])(new UInt16[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new UInt16[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -724,7 +724,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_S_INT:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((Int16[])(new Int16[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new Int16[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -732,7 +732,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_U_LONG:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((UInt32[])(new UInt32[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new UInt32[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -740,7 +740,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_S_LONG:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((int[])(new int[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new int[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -748,7 +748,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_FLOAT:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((float[])(new float[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new float[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -756,7 +756,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_U_8LONG:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((UInt64[])(new UInt64[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new UInt64[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -764,7 +764,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_S_8LONG:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((Int64[])(new Int64[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new Int64[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -772,7 +772,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_DOUBLE:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((double[])(new double[1]), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new double[1], OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
 
@@ -781,7 +781,7 @@ namespace Torleria.Opc.Pyramid
                                 case ItemAttributes.ItemType.T_STRING:
                                     {
                                         if (_Status != Status.WORK || iAttr._IsUnknown)
-                                            val = new OpcValue((string[])(new string[1] { "" }), OpcQuality.COMM_FAILURE, DateTime.Now);
+                                            val = new OpcValue(new string[1] { "" }, OpcQuality.COMM_FAILURE, DateTime.Now);
                                         else
                                             val = new OpcValue(item._LastVal.Value, item._LastVal.Quality, item._LastVal.Time);
                                         break;
@@ -907,7 +907,7 @@ namespace Torleria.Opc.Pyramid
             int iReply = (int)_PyramidHelper.LoadLibraries(XmlPath, LocPath);
             switch (iReply)
             {
-                case 0:
+                case RET_OK:
                     {
                         _PyramidHelperInited = true;
                         break;
@@ -953,7 +953,7 @@ namespace Torleria.Opc.Pyramid
             ret = (int)_PyramidHelper.GetDeviceVersion(out deviceTypeValue, out deviceVersionValue);
             switch (ret)
             {
-                case 0:
+                case RET_OK:
                     {
                         UInt16 _devType = (UInt16)deviceTypeValue;
                         strDeviceVersion = (string)deviceVersionValue;
