@@ -50,8 +50,8 @@ namespace Torleria.Opc.Pyramid
                 for (long j = 0; j < all.Length; j++)
                 {
                     // Description files are read as Windows-1251 text.
-                    System.Text.Encoding oEncodUTF8 = System.Text.Encoding.GetEncoding(1251);
-                    using (StreamReader sr = new StreamReader(all[j].FullName, oEncodUTF8))
+                    System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(1251);
+                    using (StreamReader sr = new StreamReader(all[j].FullName, encoding))
                         pxmlString += sr.ReadToEnd();
                 }
             }

@@ -18,13 +18,13 @@ namespace Torleria.Opc.Pyramid
         {
             try
             {
-                byte[] a = new byte[length];
-                Array.Copy(array, startIdx, a, 0, length);
+                byte[] reversed = new byte[length];
+                Array.Copy(array, startIdx, reversed, 0, length);
                 for (int i = 0; i < length; i++)
                 {
-                    a[i] = array[length - 1 - i + startIdx];
+                    reversed[i] = array[length - 1 - i + startIdx];
                 }
-                Array.Copy(a, 0, array, startIdx, length);
+                Array.Copy(reversed, 0, array, startIdx, length);
             }
             catch
             {
@@ -77,15 +77,15 @@ namespace Torleria.Opc.Pyramid
         {
             try
             {
-                Encoding itemCodeConvertCodepage = Encoding.GetEncoding(1251);
-                byte[] array2 = new byte[array.Length];
+                Encoding encoding = Encoding.GetEncoding(1251);
+                byte[] bytes = new byte[array.Length];
                 for (int i = 0; i < array.Length; i++)
                 {
-                    array2[i] = (byte)array[i];
+                    bytes[i] = (byte)array[i];
                 }
-                int charCount = itemCodeConvertCodepage.GetDecoder().GetCharCount(array2, 0, array2.GetLength(0));
+                int charCount = encoding.GetDecoder().GetCharCount(bytes, 0, bytes.GetLength(0));
                 char[] chars = new char[charCount];
-                itemCodeConvertCodepage.GetDecoder().GetChars(array2, 0, array2.GetLength(0), chars, 0); 
+                encoding.GetDecoder().GetChars(bytes, 0, bytes.GetLength(0), chars, 0); 
 
                 string text = "";
                 // Stops at the first NUL, so fixed-width padded fields become shorter strings. Any
