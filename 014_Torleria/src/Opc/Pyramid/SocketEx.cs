@@ -60,7 +60,7 @@ namespace Torleria.Opc.Pyramid
                 _Socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, _recieve_time);
                 _Socket.Connect(_EndPoint);
                 _QuitByUser = false;
-                if ((bool)_Socket.Connected)
+                if (_Socket.Connected)
                 {
                     _WasInited = 1;
                     return 1;
@@ -89,7 +89,7 @@ namespace Torleria.Opc.Pyramid
             {
                 if (!_QuitByUser)
                 {                    
-                    _Services.Logger.AddMessage("Ошибка выполнения SocketEx::Send(!): " + (string)ex.Message);
+                    _Services.Logger.AddMessage("Ошибка выполнения SocketEx::Send(!): " + ex.Message);
                     return RetCode.fERROR;          
                 }
 
@@ -103,14 +103,14 @@ namespace Torleria.Opc.Pyramid
             try
             {                                
                 IPEndPoint EP = new IPEndPoint(this._EndPoint.Address, this._port);
-                EndPoint remote = (EndPoint)(object)EP;
+                EndPoint remote = EP;
                 // Replies longer than 1000 bytes are truncated to that size.
                 byte[] arRecv = new byte[1000];
 
                 int len = _Socket.ReceiveFrom(arRecv, ref remote);
                 if (len > 0)
                 {
-                    EP = (IPEndPoint)(object)remote;
+                    EP = (IPEndPoint)remote;
                     in_buffer = new byte[len];
                     Array.Copy(arRecv, 0, in_buffer, 0, len);               
                     return RetCode.fSUCCESS;        
@@ -122,14 +122,14 @@ namespace Torleria.Opc.Pyramid
             {
                 // 10060 is the WinSock timeout code, so an expired receive timeout is treated as a
                 // timeout and not as an error.
-                if ((int)ex.ErrorCode == 10060)
+                if (ex.ErrorCode == 10060)
                 {
                     return RetCode.fTIMEOUT;        
                 }
 
                 if (!_QuitByUser)
                 {                    
-                    _Services.Logger.AddMessage("Ошибка выполнения SocketEx::Recieve(!): " + (string)ex.Message);
+                    _Services.Logger.AddMessage("Ошибка выполнения SocketEx::Recieve(!): " + ex.Message);
                     return RetCode.fERROR;        
                 }
 
@@ -139,7 +139,7 @@ namespace Torleria.Opc.Pyramid
             {
                 if (!_QuitByUser)
                 {                    
-                    _Services.Logger.AddMessage("Ошибка выполнения SocketEx::Recieve(!): " + (string)ex.Message);
+                    _Services.Logger.AddMessage("Ошибка выполнения SocketEx::Recieve(!): " + ex.Message);
                     return RetCode.fERROR;          
                 }
 
