@@ -120,9 +120,9 @@ namespace Torleria.Service
 						UInt16 crcCommand = Crc16(_InBuffer, (ulong)(_nBytesRead - 2));
 						// BitConverter reads in host byte order, so on a little-endian machine the
 						// low CRC byte comes first on the wire.
-						UInt16 crcCommandMy = BitConverter.ToUInt16(_InBuffer, _nBytesRead - 2);
+						UInt16 crcReceived = BitConverter.ToUInt16(_InBuffer, _nBytesRead - 2);
 
-						int crcValid = (crcCommand == crcCommandMy) ? 1 : -1;
+						int crcValid = (crcCommand == crcReceived) ? 1 : -1;
 						if (crcValid == 1)
 							return crcValid;
 
@@ -224,7 +224,7 @@ namespace Torleria.Service
 
 			int numErrors = 0;
 			int nRepeat = 0;
-			int crcValid;
+			int received;
 
 			// CR and LF are stripped so the only terminator sent is the one appended below.
 			string initStrNew = settings._InitStr;
@@ -308,8 +308,8 @@ namespace Torleria.Service
         
 				// Если произошла ошибка то попытаеемся переконфигурировать модем...
 				// И повторим ряд команд...
-				crcValid = SimpleSendAndRecieve(txBuff, txLen, timeout);
-				if (crcValid > 0)
+				received = SimpleSendAndRecieve(txBuff, txLen, timeout);
+				if (received > 0)
 				{
 					if (_nBytesRead > rxBuff.Length)
 						{
