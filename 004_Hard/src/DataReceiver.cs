@@ -1,5 +1,4 @@
 using FenlaVio.Opc.Hard;
-using FenlaVio.Library.Extensions;
 
 /// <summary>
 /// Forwards read, write and data notifications to the native group it was given; the pointer must

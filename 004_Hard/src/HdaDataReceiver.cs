@@ -1,5 +1,4 @@
 using FenlaVio.Opc.Hard;
-using FenlaVio.Library.Extensions;
 
 /// <summary>
 /// Relays history server completions to the native server, which must outlive this receiver.
