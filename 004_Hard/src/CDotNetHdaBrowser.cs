@@ -17,12 +17,8 @@ public class CDotNetHdaBrowser : IDisposable
 	{
 		if( browser != null )
 		{
-			CBrowser* b = browser;
-			if( b != null )
-			{
-				b->Release();
-				CBrowser.Delete( b );
-			}
+			browser->Release();
+			CBrowser.Delete( browser );
       browser = null;
 		}
 	}

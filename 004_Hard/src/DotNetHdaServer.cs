@@ -13,12 +13,8 @@ public partial class DotNetHdaServer : IDisposable
 	{		
 		if( server != null )
 		{
-			CServer* s = server;
-			if( s != null )
-			{
-				s->Dispose();
-				CServer.Delete( s );
-			}
+			server->Dispose();
+			CServer.Delete( server );
 			server = null;
 		}
 	}
