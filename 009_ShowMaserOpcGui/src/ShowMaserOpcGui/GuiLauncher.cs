@@ -44,6 +44,6 @@ namespace ShowMaserOpcGui
     interface IMyOleWindow
     {
         void GetWindow([System.Runtime.InteropServices.Out] out int hwnd);
-        void ContextSensitiveHelp([System.Runtime.InteropServices.In] int errorMode);
+        void ContextSensitiveHelp([System.Runtime.InteropServices.In] int enterMode);
     }
 }
