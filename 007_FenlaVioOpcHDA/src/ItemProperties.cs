@@ -1,6 +1,0 @@
-using InSAT.OPC;
-using FenlaVio.Opc.Hard;
-
-namespace FenlaVio.Opc.HDA
-{
-}
