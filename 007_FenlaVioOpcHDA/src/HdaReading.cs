@@ -41,7 +41,7 @@ namespace FenlaVio.Opc.HDA
 		/// Starts as a generic failure code so a reading that is never answered reports an error
 		/// rather than success.
 		/// </summary>
-		public int Result = unchecked((int)0x80004005);
+		public int Result = ResultCode.E_FAIL;
 		#endregion
 		public HdaReading(int clientHandle)
 		{	
@@ -61,9 +61,7 @@ namespace FenlaVio.Opc.HDA
 		/// </summary>
 		public virtual void OnRead(OpcHdaValues values, int result)
 		{
-			// Values.Values is cast to object[], so a non-null values whose payload is not an
-			// object array throws here.
-			TraceHlp.WriteArgs(string.Format("Count: {0}",values==null?"<null>":((object[])values.Values).Length.ToString()), result);
+			TraceHlp.WriteArgs(string.Format("Count: {0}",values==null?"<null>":values.Values.Length.ToString()), result);
 			Result = result;
 			Values = values;
 			OnReadComplete();
@@ -98,7 +96,7 @@ namespace FenlaVio.Opc.HDA
 		}
 		public void Reset()
 		{
-			Result = unchecked((int)0x80004005);
+			Result = ResultCode.E_FAIL;
 			Values = null;
 			valueArchive.Clear();
 		}
@@ -108,7 +106,7 @@ namespace FenlaVio.Opc.HDA
 		/// </summary>
 		public override void OnRead(OpcHdaValues values, int result)
 		{
-			TraceHlp.WriteArgs(string.Format("Count: {0}",values==null?"<null>":((object[])values.Values).Length.ToString()), result);
+			TraceHlp.WriteArgs(string.Format("Count: {0}",values==null?"<null>":values.Values.Length.ToString()), result);
 			Result = result;
 			if(values != null)
 				valueArchive.Add(values);
@@ -136,11 +134,11 @@ namespace FenlaVio.Opc.HDA
 			{
 				timeStamps.AddRange(archive.TimeStamps);
 				qualities.AddRange(archive.Qualities);
-				values.AddRange((object[])archive.Values);
+				values.AddRange(archive.Values);
 			}
 			OpcHdaValues result = new OpcHdaValues((DateTime[])timeStamps.ToArray(typeof(System.DateTime)),(int[])qualities.ToArray(typeof(int)),(object[])values.ToArray(typeof(System.Object)));
 			valueArchive.Clear();
-			SendValueCount += ((object[])result.Values).Length;
+			SendValueCount += result.Values.Length;
 			SendCount++;
 			// An empty result leaves LastSendTime unchanged.
 			if(result.TimeStamps.Length > 0)

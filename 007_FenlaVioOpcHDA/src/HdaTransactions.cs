@@ -8,7 +8,6 @@ namespace FenlaVio.Opc.HDA
 	using FenlaVio.Opc.Hard;
 	using InSAT.OPC;
 	using FenlaVio.Library.Win32;
-	using FenlaVio.Opc.HDA;
 
 	/// <summary>
 	/// Базовый класс транзакций, хранит в себе свой <see cref="IOpcHdaEventsFirer"/> и список <see cref="IHdaServerItem"/>
@@ -153,7 +152,7 @@ namespace FenlaVio.Opc.HDA
 			{
 				foreach (OpcHdaItem item in args.Items)
 				{
-					TraceHlp.WriteArgs("Send advised archives", item.Client, item.Aggregate, ((object[])item.Values).Length);
+					TraceHlp.WriteArgs("Send advised archives", item.Client, item.Aggregate, item.Values.Length);
 				}
 				TraceHlp.WriteArgs("Ждем ответа от клиента");
 				// FireDataChange is timed because it waits for the client to respond.
@@ -317,7 +316,7 @@ namespace FenlaVio.Opc.HDA
 			get{return false;}
 		}
 
-		#region THELP Members
+		#region ITransaction Members
 		public override void Cancel(int cancelId)
 		{
 			firer.FireCancelComplete(new HdaCancelEventArgs(cancelId));
@@ -377,7 +376,7 @@ namespace FenlaVio.Opc.HDA
 			HdaDataEventArgs args = new HdaDataEventArgs(id,items, results);
 			foreach (OpcHdaItem item in args.Items)
 			{
-				TraceHlp.WriteArgs("Send readed archives", item.Client, item.Aggregate, ((object[])item.Values).Length);
+				TraceHlp.WriteArgs("Send readed archives", item.Client, item.Aggregate, item.Values.Length);
 			}
 			firer.FireReadComplete(args);
 		}
@@ -493,12 +492,12 @@ namespace FenlaVio.Opc.HDA
 			for(int i=0; i<Count; i++)
 			{
 				// Starts as a failure, cleared only when ReadAttribute returns without throwing.
-				errors[i] = unchecked((int)0x80004005);
+				errors[i] = ResultCode.E_FAIL;
 				readings[i] = new HdaAttributeReading(this);
 				try
 				{
 					serverItem.ProcessingItem.ReadAttribute(startTime,endTime,attributeIds[i],readings[i]);
-					errors[i] = 0;
+					errors[i] = ResultCode.S_OK;
 					// RealCount counts only the attributes that started; IsReadyToSendData waits
 					// for that many callbacks.
 					RealCount++;
@@ -543,7 +542,7 @@ namespace FenlaVio.Opc.HDA
 			for(int i=0; i<Count; i++)
 			{
 				// Entries with an error stay null in the attributes array, and errors shows why.
-				if(errors[i] == 0)
+				if(errors[i] == ResultCode.S_OK)
 				{
 					HdaAttributeReading reading = readings[i];
 					attributes[i] = reading.Attribute;

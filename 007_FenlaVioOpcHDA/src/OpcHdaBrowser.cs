@@ -53,9 +53,8 @@ namespace FenlaVio.Opc.HDA
 		{
 			if( node == null )
 				throw new ArgumentNullException( "node" );
-			string s = node;
-			TreeSpace.Browse( s );
-			return s;
+			TreeSpace.Browse( node );
+			return node;
 		}
 		/// <summary>
 		/// Directions other than Up, Down and Direct leave the position unchanged.

@@ -49,7 +49,7 @@ namespace FenlaVio.Opc.HDA
 			transactionsTimer.Interval = 200;
 			transactionsTimer.Enabled = true;
 			// Reading Core here starts the history as soon as the server is built.
-			var tmp = Core;//вызываем здесь чтобы история ранее запустилась
+			_ = Core;//вызываем здесь чтобы история ранее запустилась
 		}
 
 		/// <summary>
@@ -279,9 +279,9 @@ namespace FenlaVio.Opc.HDA
 					TreeSpace.Browse(ids[i]);
 					errors[i] = ResultCode.S_OK;
 				}
-				catch(Exception comException)
+				catch(Exception exception)
 				{
-					errors[i] = Marshal.GetHRForException( comException );
+					errors[i] = Marshal.GetHRForException( exception );
 				}
 			}
 			return errors;
@@ -427,7 +427,7 @@ namespace FenlaVio.Opc.HDA
 			// The per-attribute errors replace the item errors and are always zero (S_OK).
 			res.Errors = new int[attributesIds.Length];
 			for(int index=0; index<res.Errors.Length; index++)
-				res.Errors[index]=0;
+				res.Errors[index]=ResultCode.S_OK;
 			return res;		
 		}
 		CancelIdResults IOpcHdaAsyncRead.ReadModified(int transactionId, DateTime startTime, DateTime endTime, int numValues, int[] itemHandles)

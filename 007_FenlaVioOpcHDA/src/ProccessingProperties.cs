@@ -66,7 +66,7 @@ namespace FenlaVio.Opc.HDA
 					// The bound of 20 must stay in step with Time_InState_00..Time_InState_20; the
 					// name for i = 3 becomes "tTimeInState_3++".
 					for(int i = 0; i < 20; i++)
-						al.Add(new HdaAggregate((Aggregate)(Time_InState_00 + i), string.Format("tTimeInState_{0}++", i), string.Format("Время  в состоянии '{0}' нарастающим итогом", i)));
+						al.Add(new HdaAggregate(Time_InState_00 + i, string.Format("tTimeInState_{0}++", i), string.Format("Время  в состоянии '{0}' нарастающим итогом", i)));
 					
 					_Aggregates = (HdaAggregate[]) al.ToArray(typeof(HdaAggregate)); 
 				}

@@ -1,5 +1,3 @@
-using System;
-using FenlaVio.Opc.HDA;
 using InSAT.OPC;
 namespace FenlaVio.Opc.HDA
 {

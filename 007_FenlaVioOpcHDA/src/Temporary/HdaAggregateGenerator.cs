@@ -1,4 +1,4 @@
-using Insat.Opc;
+using InSAT.OPC;
 using FenlaVio.Opc.Hard;
 
 namespace FenlaVio.Opc.HDA.Temporary

@@ -1,5 +1,5 @@
 using System;
-using Insat.Opc;
+using InSAT.OPC;
 using FenlaVio.Opc.Hard;
 using FenlaVio.Library.Com;
 

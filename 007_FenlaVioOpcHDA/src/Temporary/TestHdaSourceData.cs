@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using FenlaVio.Library;
 using FenlaVio.Opc.Hard;
-using Alvavio.Opc;
+using InSAT.OPC;
 
 namespace FenlaVio.Opc.HDA.Temporary
 {
