@@ -266,13 +266,11 @@ namespace Torleria.Opc
             // The port handle opened by the first device is passed to every other device, so all
             // devices in the array talk over one physical port. The handle is boxed in an object
             // for the by-ref call.
-            int ptrCom = 0;
-            object ptrComObj = ptrCom;
+            object ptrComObj = 0;
             dev._vkt7Helper.GetCommPortPtr(ref ptrComObj);
             for (int i = 1; i < _DevArray.GetCount(); i++)
             {
                 dev = (Vkt7Device)_DevArray.GetAt(i);
-                ptrCom = (int)ptrComObj;
                 dev._vkt7Helper.SetCommPortPtr(ref ptrComObj);
             }
 
@@ -363,8 +361,6 @@ namespace Torleria.Opc
 
             Thread.Sleep(250);
 
-            DateTime next_process_term = DateTime.Now;
-
             while (true)
             {
                 // One device is served per pass in round-robin order. Statuses are re-evaluated
@@ -448,7 +444,6 @@ namespace Torleria.Opc
             int i = 0;
             int k = 0;
 
-            DateTime next_process_term = DateTime.Now;
             Vkt7Device el = null;
 
             //является массивом групп устройств (ArrayList) 
@@ -549,8 +544,8 @@ namespace Torleria.Opc
             {
                 for (i = 0; i < arraysListOfGroups.Count; i++)
                 {
-                    DeviceArray devicelol_Array = (DeviceArray)(arraysListOfGroups[i]);
-                    el = (Vkt7Device)devicelol_Array.GetAt(0);
+                    DeviceArray devicesOfGroup = (DeviceArray)(arraysListOfGroups[i]);
+                    el = (Vkt7Device)devicesOfGroup.GetAt(0);
 
                     #region Дозвон
                     bool was_dial_successfull = false;
@@ -562,9 +557,9 @@ namespace Torleria.Opc
                     {
                         m1 = 0;
                         dateArray4Reglament = (DateArray4ReglamentArray)(arraysListOfDateArray4Reglament[i]);
-                        for (int k1 = 0; k1 < devicelol_Array.GetCount(); k1++)
+                        for (int k1 = 0; k1 < devicesOfGroup.GetCount(); k1++)
                         {
-                            el = (Vkt7Device)devicelol_Array.GetAt(k1);
+                            el = (Vkt7Device)devicesOfGroup.GetAt(k1);
                             el._object_connected = false;
                             el._ready_for_disconnect = false;
                         }
@@ -592,15 +587,13 @@ namespace Torleria.Opc
                                 dateArray4Reglament.GetAt(m1)._date == TimeSpan.Zero
                                 )
                             {
-                                DateTime dt1_ =
+                                DateTime now =
                                     DateTime.Now;
-                                TimeSpan ts1 = dateArray4Reglament.GetAt(m1)._date;
-                                DateTime dt2_ =
-                                    new DateTime(dt1_.Year, dt1_.Month, dt1_.Day, 0, 0, 0) +
-                                    ts1;
-                                TimeSpan di2 = el._call_enable_interval;
+                                DateTime slotStart =
+                                    new DateTime(now.Year, now.Month, now.Day, 0, 0, 0) +
+                                    dateArray4Reglament.GetAt(m1)._date;
                                 if (el._call_time == TimeSpan.Zero ||
-                                    ((dt1_ >= dt2_) && (dt1_ < (dt2_ + di2))))
+                                    ((now >= slotStart) && (now < (slotStart + el._call_enable_interval))))
                                 {
                                     arraysOfIndexOfSuccessDial[i] = m1;
                                     was_dial_successfull = true;
@@ -659,9 +652,9 @@ namespace Torleria.Opc
                                     Thread.Sleep(100);
                                     if (firstDev._vkt7Helper.m_IsModemConnected != 0)
                                     {
-                                        for (int k2 = 0; k2 < devicelol_Array.GetCount(); k2++)
+                                        for (int k2 = 0; k2 < devicesOfGroup.GetCount(); k2++)
                                         {
-                                            el = (Vkt7Device)devicelol_Array.GetAt(k2);
+                                            el = (Vkt7Device)devicesOfGroup.GetAt(k2);
                                             el._object_connected = true;
                                         }
                                         break;
@@ -687,7 +680,7 @@ namespace Torleria.Opc
                     bool doibeginToDisconnect = true;
 
                     int m;
-                    for (m = 0; m < devicelol_Array.GetCount(); m++)
+                    for (m = 0; m < devicesOfGroup.GetCount(); m++)
                     {
                         // When every device is SKIP, the line is dropped and the whole group is
                         // reset to SKIP.
@@ -696,9 +689,9 @@ namespace Torleria.Opc
                         {
                             Disconnect();
                             Thread.Sleep(500);
-                            for (int t = 0; t < devicelol_Array.GetCount(); t++)
+                            for (int t = 0; t < devicesOfGroup.GetCount(); t++)
                             {
-                                Vkt7Device dev = (Vkt7Device)devicelol_Array.GetAt(t);
+                                Vkt7Device dev = (Vkt7Device)devicesOfGroup.GetAt(t);
                                 dev._object_connected = false;
                                 dev._ready_for_disconnect = false;
                                 dev._can_disconnect = false;
@@ -707,7 +700,7 @@ namespace Torleria.Opc
                             break;
                         }
 
-                        el = (Vkt7Device)devicelol_Array.GetAt(m);
+                        el = (Vkt7Device)devicesOfGroup.GetAt(m);
                         if (el._object_connected == false)
                         {
                             doibeginToDisconnect = false;
@@ -762,9 +755,9 @@ namespace Torleria.Opc
                         // Marks the schedule slot that was used as completed, so the same window
                         // does not dial again until it is re-armed.
                         dateArray4Reglament.GetAt(arraysOfIndexOfSuccessDial[i])._isUnknown = false;
-                        for (int t = 0; t < devicelol_Array.GetCount(); t++)
+                        for (int t = 0; t < devicesOfGroup.GetCount(); t++)
                         {
-                            Vkt7Device dev = (Vkt7Device)devicelol_Array.GetAt(t);
+                            Vkt7Device dev = (Vkt7Device)devicesOfGroup.GetAt(t);
                             dev._object_connected = false;
                             dev._ready_for_disconnect = false;
                             dev._can_disconnect = false;
