@@ -31,12 +31,8 @@ namespace Torleria.Opc
 
     public class TDialMode
     {
-      /// <summary>
-      /// The names and the Russian texts are crossed: Impulse holds the text for tone and Tone the
-      /// text for pulse, and the defaults compare against the texts.
-      /// </summary>
-      public const string Impulse = "Тональный";
-      public const string Tone = "Импульсный";
+      public const string Impulse = "Импульсный";
+      public const string Tone = "Тональный";
     }
 
     public class TInterfaceType
@@ -49,14 +45,13 @@ namespace Torleria.Opc
     // Конструктор по умолчанию
     public DeviceCommSettings()
     {
-      _ConnectType = "Непосредственное";
+      _ConnectType = TConnectTypes.Direct;
       _CommName = "COM1";
       _BaudRate = 9600;
       _InitStr = "ATZ";
-      // Equals TDialMode.Tone by value.
-      _DialMode = "Импульсный";
+      _DialMode = TDialMode.Impulse;
       _PhoneNumber = "1234567890";
-      _InterfaceType = "RS-232";
+      _InterfaceType = TInterfaceType.Rs232;
       _NetAddress = 0;
       _AdapterAddress = 0;
       _ConnectTout = 15;

@@ -181,13 +181,13 @@ namespace Torleria.Opc
                 commSettings = (DeviceCommSettings)(dev._DevCommSettings[0]);
                 switch (commSettings._ConnectType)
                 {
-                    case "Непосредственное":
+                    case DeviceCommSettings.TConnectTypes.Direct:
                         TypeConnect = 0;
                         break;
-                    case "Модемное":
+                    case DeviceCommSettings.TConnectTypes.Modem:
                         TypeConnect = 1;
                         break;
-                    case "IP network":
+                    case DeviceCommSettings.TConnectTypes.IPNetwork:
                         TypeConnect = 2;
                         break;
                     default:
@@ -199,7 +199,7 @@ namespace Torleria.Opc
                 // still hold a number after "COM" is removed.
                 commName = commName.Replace("COM", "");
                 Port = Int32.Parse(commName);
-                if (commSettings._ConnectType == "IP network")
+                if (commSettings._ConnectType == DeviceCommSettings.TConnectTypes.IPNetwork)
                 {
                     Port = commSettings._IPPort;
                 }
@@ -209,10 +209,10 @@ namespace Torleria.Opc
                 // direct and IP settings also need one of the two.
                 switch (commSettings._DialMode)
                 {
-                    case "Импульсный":
+                    case DeviceCommSettings.TDialMode.Impulse:
                         DialMode = 0;
                         break;
-                    case "Тональный":
+                    case DeviceCommSettings.TDialMode.Tone:
                         DialMode = 1;
                         break;
                     default:
@@ -226,7 +226,7 @@ namespace Torleria.Opc
 
                 // For IP connections the address travels in the init-string argument. Otherwise
                 // the init string gets CR LF appended as a modem command.
-                if (commSettings._ConnectType == "IP network")
+                if (commSettings._ConnectType == DeviceCommSettings.TConnectTypes.IPNetwork)
                 {
                     sInit = commSettings._IPAddress;
                 }
@@ -324,7 +324,7 @@ namespace Torleria.Opc
 
             // Only the modem type uses scheduled dialing. Direct and IP connections both use the
             // continuous loop.
-            if (commSettings._ConnectType != "Модемное")
+            if (commSettings._ConnectType != DeviceCommSettings.TConnectTypes.Modem)
             {
                 MainThreadByCommon(commSettings);
             }
@@ -347,7 +347,7 @@ namespace Torleria.Opc
             if (rezult < 1)
             {
 
-                if (devSettings._ConnectType == "Непосредственное" || devSettings._ConnectType == "IP network")
+                if (devSettings._ConnectType == DeviceCommSettings.TConnectTypes.Direct || devSettings._ConnectType == DeviceCommSettings.TConnectTypes.IPNetwork)
                 {
                     return;
                 }
@@ -374,7 +374,7 @@ namespace Torleria.Opc
 
                     #region Перезвон
 
-                    if (devSettings._ConnectType == "Модемное")
+                    if (devSettings._ConnectType == DeviceCommSettings.TConnectTypes.Modem)
                     {
                         // The modem redial branch runs only when the connect type is "Модемное",
                         // which MainThread never routes here. When it does run, a successful
