@@ -75,7 +75,7 @@ namespace Torleria.Opc
 
     // Необходимо для работы DateTime драйвера. 
     // Заполнение структуры, отвечающей за хранение параметра
-    public virtual ItemAttributes SetItemAttributese( DriverItem item )
+    public virtual ItemAttributes SetItemAttributes( DriverItem item )
     {
       return null;      
     }

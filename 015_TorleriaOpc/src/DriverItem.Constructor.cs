@@ -10,7 +10,7 @@ namespace Torleria.Opc
     {
       _device = device;
       _Services = Services;
-      _iAttr = _device.SetItemAttributese(this);
+      _iAttr = _device.SetItemAttributes(this);
       // Idle until OnChange gives it the subscribe period.
       _timerSpySend = new TimeWatcher(_ParentSubscribePeriod, new TimeWatcher.CallbackDelegate(TimerSpySend));
     }

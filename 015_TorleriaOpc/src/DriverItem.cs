@@ -39,7 +39,7 @@ namespace Torleria.Opc
     public OpcValue _LastVal = null;
     private OpcValue _PrevVal = null; 
 
-    public ClientCommandArray _clienCmd = new ClientCommandArray();
+    public ClientCommandArray _clientCmd = new ClientCommandArray();
 
     public bool _IsAdvised = false;
 
@@ -197,8 +197,8 @@ namespace Torleria.Opc
       cmd._type = ClientCommand.TType.DirectWrite;
       cmd._writing_answer = writing;
 
-      // Queued writes are answered later by whoever processes _clienCmd.
-      _clienCmd.Add(cmd);
+      // Queued writes are answered later by whoever processes _clientCmd.
+      _clientCmd.Add(cmd);
     }  // end of Write
 
     // Вызывается OnDataCycle
@@ -210,7 +210,7 @@ namespace Torleria.Opc
       cmd._type = ClientCommand.TType.DirectRead;
       cmd._reading_answer = reading;
 
-      _clienCmd.Add(cmd);
+      _clientCmd.Add(cmd);
 
     }  // end of Read
 
@@ -255,7 +255,7 @@ namespace Torleria.Opc
       cmd._endTime = DateTime.UtcNow;
       cmd._advise_answer = answer;
 
-      _clienCmd.Add(cmd);
+      _clientCmd.Add(cmd);
 
 
       return adv;
@@ -275,7 +275,7 @@ namespace Torleria.Opc
         cmd._endTime = endTime;
         cmd._history_read_answer = answer;
 
-        _clienCmd.Add(cmd);
+        _clientCmd.Add(cmd);
     }  // end of History Read
 
     #endregion

@@ -32,14 +32,14 @@ namespace Torleria.Opc
             _callback = callback;
 
             // Starts from a copy of the parent's attributes so the property addresses the same
-            // measured value, then ModifyAttibutes retargets the copy at the unit.
+            // measured value, then ModifyAttributes retargets the copy at the unit.
             _iAttr = new ItemAttributes(item);
             item._iAttr.CopyTo(_iAttr);
 
-            ModifyAttibutes();
+            ModifyAttributes();
         }
 
-        public void ModifyAttibutes()
+        public void ModifyAttributes()
         {
             // Switching BigSourceName to UNIT_TYPE is what makes the device look up the unit
             // rather than the value; the true flag selects the unit variant in

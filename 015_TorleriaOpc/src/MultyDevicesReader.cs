@@ -537,7 +537,7 @@ namespace Torleria.Opc
             //произошел успешный дозвон
             int[] arraysOfIndexOfSuccessDial = new int[arraysListOfGroups.Count];
 
-            DateTime yestarday = DateTime.Now;
+            DateTime checkedDay = DateTime.Now;
             Vkt7Device firstDev = (Vkt7Device)_DevArray.GetAt(0);
 
             while (true)
@@ -567,13 +567,13 @@ namespace Torleria.Opc
 
                         // At the first check on a new calendar day, a single-slot schedule is
                         // re-armed so it can dial again that day.
-                        if (yestarday.Day != DateTime.Now.Day)
+                        if (checkedDay.Day != DateTime.Now.Day)
                         {
                             if (dateArray4Reglament.GetCount() == 1)
                             {
                                 dateArray4Reglament.GetAt(0)._isUnknown = true;
                             }
-                            yestarday = DateTime.Now;
+                            checkedDay = DateTime.Now;
                         }
 
                         m1 = 0;

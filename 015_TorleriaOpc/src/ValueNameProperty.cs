@@ -29,10 +29,10 @@ namespace Torleria.Opc
             // the name source.
             _iAttr = new ItemAttributes(item);
             item._iAttr.CopyTo(_iAttr);
-            ModifyAttibutes();
+            ModifyAttributes();
         }
 
-        public void ModifyAttibutes()
+        public void ModifyAttributes()
         {
             _iAttr.BigSourceName = ItemAttributes.BIG_SOURCE_NAME.NAME;
             // A false flag selects the name variant in AddAttributesForUnitTypeOrName, while the

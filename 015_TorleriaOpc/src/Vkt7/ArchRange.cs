@@ -73,14 +73,14 @@ namespace Torleria.Opc.Vkt7
             // 5 February is counted, 5 March is the second and is returned.
             while (true)
             {
-                DateTime boarder = GetReportDayOfMonth(dtIteration.Year, dtIteration.Month, ReportDay);
-                if (boarder < StartDailyArchive)
+                DateTime border = GetReportDayOfMonth(dtIteration.Year, dtIteration.Month, ReportDay);
+                if (border < StartDailyArchive)
                 {
                     dtIteration = dtIteration.AddMonths(1);
                     continue;
                 }
 
-                if (boarder > EndDailyArchive)
+                if (border > EndDailyArchive)
                 {
                     // Fewer than two report days in range gives the default DateTime, which
                     // callers read as no monthly report.
@@ -90,7 +90,7 @@ namespace Torleria.Opc.Vkt7
                         return dtReport; // Если 2 или больше, то сойдет за месячный отчет
                 }
 
-                dtReport = boarder;
+                dtReport = border;
                 Count++;
                 if (Count >= 2) // Получили 2 дня с первого месяца
                     return dtReport;
@@ -111,14 +111,14 @@ namespace Torleria.Opc.Vkt7
 
             while (true)
             {
-                DateTime boarder = GetReportDayOfMonth(dtIteration.Year, dtIteration.Month, ReportDay);
-                if (boarder < StartDailyArchive)
+                DateTime border = GetReportDayOfMonth(dtIteration.Year, dtIteration.Month, ReportDay);
+                if (border < StartDailyArchive)
                 {
                     dtIteration = dtIteration.AddMonths(1);
                     continue;
                 }
 
-                if (boarder > EndDailyArchive)
+                if (border > EndDailyArchive)
                 {
                     if (Count < 1) // Получения части итогового отчета (1 день из суточных) сойдет за итоговый отчет
                         return new DateTime();
@@ -126,7 +126,7 @@ namespace Torleria.Opc.Vkt7
                         return dtReport; // Если 1 или больше, то сойдет за итоговый отчет
                 }
 
-                dtReport = boarder;
+                dtReport = border;
                 Count++;
                 // Count reaches 1 on the first report day in range, so that day is returned at
                 // once.

@@ -7,7 +7,7 @@ namespace Torleria.Opc.Vkt7
     {
         #region Constants
 
-        public const int ORGAN_CODE_LENGHT_VKT7 = 8;
+        public const int ORGAN_CODE_LENGTH_VKT7 = 8;
         public const int Vkt7ServiceInfoLength = 16;
 
         #endregion
@@ -16,7 +16,7 @@ namespace Torleria.Opc.Vkt7
 
         public byte DeviceNumNet;
         public short[] MeasuredCircuit = new short[2];
-        public byte[] OrganCode = new byte[ORGAN_CODE_LENGHT_VKT7];
+        public byte[] OrganCode = new byte[ORGAN_CODE_LENGTH_VKT7];
         public byte Vers = 0;
         public byte DateEndmon;
         public byte VersDev;

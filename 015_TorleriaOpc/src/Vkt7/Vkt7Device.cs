@@ -139,7 +139,7 @@ namespace Torleria.Opc.Vkt7
         /// <summary>
         /// Tells from the item's kind what it reads, and counts it among the device's items.
         /// </summary>
-        public override ItemAttributes SetItemAttributese(DriverItem item)
+        public override ItemAttributes SetItemAttributes(DriverItem item)
         {
             ItemAttributes iAttr = new ItemAttributes(item);
             iAttr.SetByKind(item._options.Kind);
@@ -279,13 +279,13 @@ namespace Torleria.Opc.Vkt7
             {
                 DriverItem item = _attributesArrayAll.GetAt(i).DriverItem;
                 ArrayList commands = new ArrayList();
-                lock (item._clienCmd)
-                    for (int k = 0; k < item._clienCmd.GetCount(); k++)
-                        commands.Add(item._clienCmd.GetAt(k));
+                lock (item._clientCmd)
+                    for (int k = 0; k < item._clientCmd.GetCount(); k++)
+                        commands.Add(item._clientCmd.GetAt(k));
                 foreach (ClientCommand cmd in commands)
                 {
-                    lock (item._clienCmd)
-                        item._clienCmd.Remove(cmd);
+                    lock (item._clientCmd)
+                        item._clientCmd.Remove(cmd);
                     if (cmd._type == ClientCommand.TType.DirectWrite)
                     {
                         cmd._writing_answer.OnWrite(OPC_BAD_RIGHTS);
@@ -295,8 +295,8 @@ namespace Torleria.Opc.Vkt7
                     {
                         if (ReadHistory(item, cmd) >= 1)
                             continue;
-                        lock (item._clienCmd)
-                            item._clienCmd.Add(cmd);
+                        lock (item._clientCmd)
+                            item._clientCmd.Add(cmd);
                         return 0;
                     }
                     int read = ReadRecord(item._iAttr._Group);
@@ -468,10 +468,10 @@ namespace Torleria.Opc.Vkt7
                 foreach (ItemAttributesArray array in ArchArrays)
                     array.Remove(item._iAttr);
             }
-            lock (item._clienCmd)
-                for (int k = item._clienCmd.GetCount() - 1; k >= 0; k--)
-                    if (item._clienCmd.GetAt(k)._type == ClientCommand.TType.Advise)
-                        item._clienCmd.Remove(item._clienCmd.GetAt(k));
+            lock (item._clientCmd)
+                for (int k = item._clientCmd.GetCount() - 1; k >= 0; k--)
+                    if (item._clientCmd.GetAt(k)._type == ClientCommand.TType.Advise)
+                        item._clientCmd.Remove(item._clientCmd.GetAt(k));
             return 1;
         }
 
