@@ -112,38 +112,38 @@ namespace Torleria.Opc.Vkt7
 
 	public class DateArray4ReglamentArray
 	{
-		private ArrayList _cmdArray = new ArrayList();
+		private ArrayList _slots = new ArrayList();
 
 		public DateArray4ReglamentArray()
 		{
 		}
-		public void Add(DateArray4Reglament cmd)
+		public void Add(DateArray4Reglament slot)
 		{
-			_cmdArray.Add(cmd);
+			_slots.Add(slot);
 		}
 		public DateArray4Reglament GetAt(int pos)
 		{
-			if (pos >= _cmdArray.Count || pos < 0)
+			if (pos >= _slots.Count || pos < 0)
 				throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
-			return (DateArray4Reglament)(_cmdArray[pos]);
+			return (DateArray4Reglament)(_slots[pos]);
 		}
-		public void SetAt(int pos, DateArray4Reglament cmd)
+		public void SetAt(int pos, DateArray4Reglament slot)
 		{
-			if (pos >= _cmdArray.Count || pos < 0)
+			if (pos >= _slots.Count || pos < 0)
 				throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
-			_cmdArray[pos] = cmd;
+			_slots[pos] = slot;
 		}
 		public int GetCount()
 		{
-			return _cmdArray.Count;
+			return _slots.Count;
 		}
 		public void Remove(DateArray4Reglament d)
 		{
-			_cmdArray.Remove(d);
+			_slots.Remove(d);
 		}
 		public void Clear()
 		{
-			_cmdArray.Clear();
+			_slots.Clear();
 		}
 	}
 }

@@ -11,49 +11,49 @@ namespace Torleria.Opc.Vkt7
     class DataRecordArray
     {
 
-        private ArrayList _attrArray = new ArrayList();	// attributes
+        private ArrayList _records = new ArrayList();
 
         public DataRecordArray()
         {
 
         }
         //стандартные методы массива. контейнера.
-        public void Add(TDataRecord attr)
+        public void Add(TDataRecord record)
         {
-            _attrArray.Add(attr);
+            _records.Add(record);
         }
 
         public TDataRecord GetAt(int pos)
         {
-            if (pos >= this._attrArray.Count || pos < 0)
+            if (pos >= this._records.Count || pos < 0)
             {
                 throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
             }
-            return (TDataRecord)this._attrArray[pos];
+            return (TDataRecord)this._records[pos];
         }
         public void SetAt(int pos, TDataRecord item)
         {
-            if (pos >= this._attrArray.Count || pos < 0)
+            if (pos >= this._records.Count || pos < 0)
             {
                 throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
             }
-            this._attrArray[pos] = item;
+            this._records[pos] = item;
 
         }
         public int GetCount()
         {
-            return this._attrArray.Count;
+            return this._records.Count;
         }
 
         public void Remove(TDataRecord d)
         {
             // Removes the first entry equal to d, by reference; nothing happens if it is absent.
-            this._attrArray.Remove(d);
+            this._records.Remove(d);
         }
 
         public void Clear()
         {
-            this._attrArray.Clear();
+            this._records.Clear();
         }
     }
 }

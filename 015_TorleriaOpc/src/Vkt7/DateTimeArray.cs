@@ -9,7 +9,7 @@ namespace Torleria.Opc.Vkt7
     /// </summary>
     class DateTimeArray
     {
-        private ArrayList _attrArray = new ArrayList();	// attributes
+        private ArrayList _dates = new ArrayList();
 
         //чиатель, в который будет слаться информация при вычитке архива
         public InSAT.MasterOpc.Common.IHistorianReadAnswer _HistorianReading = null;
@@ -20,40 +20,40 @@ namespace Torleria.Opc.Vkt7
         {
         }
         //стандартные методы для работы с массивом
-        public void Add(MarkedDateTime attr)
+        public void Add(MarkedDateTime date)
         {
-            _attrArray.Add(attr);
+            _dates.Add(date);
         }
         public MarkedDateTime GetAt(int pos)
         {
             // Bad indexes are rejected with a Russian message as the parameter name argument.
-            if (pos >= this._attrArray.Count || pos < 0)
+            if (pos >= this._dates.Count || pos < 0)
             {
                 throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
             }
-            return (MarkedDateTime)this._attrArray[pos];
+            return (MarkedDateTime)this._dates[pos];
         }
         public void SetAt(int pos, MarkedDateTime item)
         {
-            if (pos >= this._attrArray.Count || pos < 0)
+            if (pos >= this._dates.Count || pos < 0)
             {
                 throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
             }
-            this._attrArray[pos] = item;
+            this._dates[pos] = item;
         }
         public int GetCount()
         {
-            return this._attrArray.Count;
+            return this._dates.Count;
         }
         public void Remove( MarkedDateTime d)
         {
             // Removes only the first match, by reference, because MarkedDateTime does not override
             // Equals.
-            this._attrArray.Remove( d);
+            this._dates.Remove( d);
         }
         public void Clear()
         {
-            this._attrArray.Clear();
+            this._dates.Clear();
         }
     }
 }
