@@ -97,7 +97,7 @@ namespace Torleria.Opc
       // Проверка, что у созданных переменных типа Device созданы дочерние переменные типа DeviceComSettings
       for (int i = 0; i < _deviceElements.GetCount(); i++)
       {
-        BasicDevice device = ((BasicDevice)_deviceElements.GetAt(i));
+        BasicDevice device = _deviceElements.GetAt(i);
         if (device != null)
         {
           // Only the first settings entry is used later, but at least one must exist.

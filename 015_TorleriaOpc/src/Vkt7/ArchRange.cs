@@ -323,7 +323,7 @@ namespace Torleria.Opc.Vkt7
             short[] ret = new short[count];
 
 			for (int i = 0; i < count; i ++)
-				ret[i] = (short)BitConverter.ToInt16(this.m_value, i * 2);
+				ret[i] = BitConverter.ToInt16(this.m_value, i * 2);
 
 			return ret;
 		}
