@@ -303,7 +303,7 @@ namespace Torleria.Opc
         }
 
 
-        #region MainTreadFunctioms
+        #region MainThreadFunctions
         /// <summary>
         /// Основная функция в потоке, которая отвечает за обработку устройств
         /// </summary>

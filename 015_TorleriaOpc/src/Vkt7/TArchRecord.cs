@@ -87,7 +87,7 @@ namespace Torleria.Opc.Vkt7
             // characters shown as flags, 46 and 47 are five-part time counters.
             int i = 0;
 
-            int NotNumberMark = 0; //признак числовой строки или нет
+            int NumberMark = 0; //признак числовой строки или нет
 
             string overFlowMark = "-----";
 
@@ -136,11 +136,11 @@ namespace Torleria.Opc.Vkt7
                     strValue._ns = archVal.m_ns;
                     // An ns of 255 counts as good; any other ns as uncertain.
                     strValue._quality = (archVal.m_ns == 255) ? InSAT.OPC.OpcQuality.OPC_QUALITY_GOOD : InSAT.OPC.OpcQuality.OPC_QUALITY_UNCERTAIN;
-                    NotNumberMark = 1;
+                    NumberMark = 1;
                     break;
                 default:
                     strValue._quality = InSAT.OPC.OpcQuality.OPC_QUALITY_GOOD;
-                    NotNumberMark = 1;
+                    NumberMark = 1;
                     switch (archVal.m_width)
                     {
                         case 1:
@@ -150,7 +150,7 @@ namespace Torleria.Opc.Vkt7
                         // A 10-byte value is five 16-bit counters; only types 46 and 47 get texts
                         // from it, other types keep their earlier texts.
                         case 10:
-                            NotNumberMark = 0;
+                            NumberMark = 0;
                             if ( (Type != 46)&&(Type != 47)) break;
                             Int16[] itms;
                             itms = archVal._WordArray();
@@ -195,7 +195,7 @@ namespace Torleria.Opc.Vkt7
             }
            
 
-            if (NotNumberMark > 0)
+            if (NumberMark > 0)
             {
               switch (archVal.m_width)
                 {
@@ -228,7 +228,7 @@ namespace Torleria.Opc.Vkt7
             }
             // Integer values are shifted to carry the stored number of decimals, e.g. "-5" with 2
             // decimals becomes "005" after zero padding, then "0.05", then "-0.05".
-            if ((archVal.m_sign_after_point != 0) && (NotNumberMark > 0) &&( Type != 19 ) && (Type != 20) && (Type != 21) && (Type != 41) && (Type != 42) && (Type != 43) && (Type != 48))
+            if ((archVal.m_sign_after_point != 0) && (NumberMark > 0) &&( Type != 19 ) && (Type != 20) && (Type != 21) && (Type != 41) && (Type != 42) && (Type != 43) && (Type != 48))
             {
                 string tmp;
                 tmp = strValue._strValue[0];
