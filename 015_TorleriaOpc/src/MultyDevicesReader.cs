@@ -548,7 +548,7 @@ namespace Torleria.Opc
                     el = (Vkt7Device)devicesOfGroup.GetAt(0);
 
                     #region Дозвон
-                    bool was_dial_successfull = false;
+                    bool is_dial_allowed = false;
                     int m1 = 0;
 
                     // Dialing is attempted only while the shared modem is not connected. An
@@ -563,7 +563,7 @@ namespace Torleria.Opc
                             el._object_connected = false;
                             el._ready_for_disconnect = false;
                         }
-                        was_dial_successfull = false;
+                        is_dial_allowed = false;
 
                         // At the first check on a new calendar day, a single-slot schedule is
                         // re-armed so it can dial again that day.
@@ -596,14 +596,14 @@ namespace Torleria.Opc
                                     ((now >= slotStart) && (now < (slotStart + el._call_enable_interval))))
                                 {
                                     arraysOfIndexOfSuccessDial[i] = m1;
-                                    was_dial_successfull = true;
+                                    is_dial_allowed = true;
                                     break;
                                 }
                             }
                             m1++;
                         }
 
-                        if (was_dial_successfull == false)
+                        if (is_dial_allowed == false)
                         {
                             // When no slot is due, the loop moves to the next group. After the
                             // last group it sleeps 30 s before scanning again.
