@@ -181,13 +181,13 @@ namespace Torleria.Opc
                 commSettings = (DeviceCommSettings)(dev._DevCommSettings[0]);
                 switch (commSettings._ConnectType)
                 {
-                    case "Непосредственное":
+                    case DeviceCommSettings.TConnectTypes.Direct:
                         TypeConnect = 0;
                         break;
-                    case "Модемное":
+                    case DeviceCommSettings.TConnectTypes.Modem:
                         TypeConnect = 1;
                         break;
-                    case "IP network":
+                    case DeviceCommSettings.TConnectTypes.IPNetwork:
                         TypeConnect = 2;
                         break;
                     default:
@@ -199,7 +199,7 @@ namespace Torleria.Opc
                 // still hold a number after "COM" is removed.
                 commName = commName.Replace("COM", "");
                 Port = Int32.Parse(commName);
-                if (commSettings._ConnectType == "IP network")
+                if (commSettings._ConnectType == DeviceCommSettings.TConnectTypes.IPNetwork)
                 {
                     Port = commSettings._IPPort;
                 }
@@ -209,10 +209,10 @@ namespace Torleria.Opc
                 // direct and IP settings also need one of the two.
                 switch (commSettings._DialMode)
                 {
-                    case "Импульсный":
+                    case DeviceCommSettings.TDialMode.Impulse:
                         DialMode = 0;
                         break;
-                    case "Тональный":
+                    case DeviceCommSettings.TDialMode.Tone:
                         DialMode = 1;
                         break;
                     default:
@@ -226,7 +226,7 @@ namespace Torleria.Opc
 
                 // For IP connections the address travels in the init-string argument. Otherwise
                 // the init string gets CR LF appended as a modem command.
-                if (commSettings._ConnectType == "IP network")
+                if (commSettings._ConnectType == DeviceCommSettings.TConnectTypes.IPNetwork)
                 {
                     sInit = commSettings._IPAddress;
                 }
@@ -266,13 +266,11 @@ namespace Torleria.Opc
             // The port handle opened by the first device is passed to every other device, so all
             // devices in the array talk over one physical port. The handle is boxed in an object
             // for the by-ref call.
-            int ptrCom = 0;
-            object ptrComObj = ptrCom;
+            object ptrComObj = 0;
             dev._vkt7Helper.GetCommPortPtr(ref ptrComObj);
             for (int i = 1; i < _DevArray.GetCount(); i++)
             {
                 dev = (Vkt7Device)_DevArray.GetAt(i);
-                ptrCom = (int)ptrComObj;
                 dev._vkt7Helper.SetCommPortPtr(ref ptrComObj);
             }
 
@@ -305,7 +303,7 @@ namespace Torleria.Opc
         }
 
 
-        #region MainTreadFunctioms
+        #region MainThreadFunctions
         /// <summary>
         /// Основная функция в потоке, которая отвечает за обработку устройств
         /// </summary>
@@ -326,7 +324,7 @@ namespace Torleria.Opc
 
             // Only the modem type uses scheduled dialing. Direct and IP connections both use the
             // continuous loop.
-            if (commSettings._ConnectType != "Модемное")
+            if (commSettings._ConnectType != DeviceCommSettings.TConnectTypes.Modem)
             {
                 MainThreadByCommon(commSettings);
             }
@@ -349,7 +347,7 @@ namespace Torleria.Opc
             if (rezult < 1)
             {
 
-                if (devSettings._ConnectType == "Непосредственное" || devSettings._ConnectType == "IP network")
+                if (devSettings._ConnectType == DeviceCommSettings.TConnectTypes.Direct || devSettings._ConnectType == DeviceCommSettings.TConnectTypes.IPNetwork)
                 {
                     return;
                 }
@@ -362,8 +360,6 @@ namespace Torleria.Opc
 
 
             Thread.Sleep(250);
-
-            DateTime next_process_term = DateTime.Now;
 
             while (true)
             {
@@ -378,7 +374,7 @@ namespace Torleria.Opc
 
                     #region Перезвон
 
-                    if (devSettings._ConnectType == "Модемное")
+                    if (devSettings._ConnectType == DeviceCommSettings.TConnectTypes.Modem)
                     {
                         // The modem redial branch runs only when the connect type is "Модемное",
                         // which MainThread never routes here. When it does run, a successful
@@ -448,7 +444,6 @@ namespace Torleria.Opc
             int i = 0;
             int k = 0;
 
-            DateTime next_process_term = DateTime.Now;
             Vkt7Device el = null;
 
             //является массивом групп устройств (ArrayList) 
@@ -542,18 +537,18 @@ namespace Torleria.Opc
             //произошел успешный дозвон
             int[] arraysOfIndexOfSuccessDial = new int[arraysListOfGroups.Count];
 
-            DateTime yestarday = DateTime.Now;
+            DateTime checkedDay = DateTime.Now;
             Vkt7Device firstDev = (Vkt7Device)_DevArray.GetAt(0);
 
             while (true)
             {
                 for (i = 0; i < arraysListOfGroups.Count; i++)
                 {
-                    DeviceArray devicelol_Array = (DeviceArray)(arraysListOfGroups[i]);
-                    el = (Vkt7Device)devicelol_Array.GetAt(0);
+                    DeviceArray devicesOfGroup = (DeviceArray)(arraysListOfGroups[i]);
+                    el = (Vkt7Device)devicesOfGroup.GetAt(0);
 
                     #region Дозвон
-                    bool was_dial_successfull = false;
+                    bool is_dial_allowed = false;
                     int m1 = 0;
 
                     // Dialing is attempted only while the shared modem is not connected. An
@@ -562,23 +557,23 @@ namespace Torleria.Opc
                     {
                         m1 = 0;
                         dateArray4Reglament = (DateArray4ReglamentArray)(arraysListOfDateArray4Reglament[i]);
-                        for (int k1 = 0; k1 < devicelol_Array.GetCount(); k1++)
+                        for (int k1 = 0; k1 < devicesOfGroup.GetCount(); k1++)
                         {
-                            el = (Vkt7Device)devicelol_Array.GetAt(k1);
+                            el = (Vkt7Device)devicesOfGroup.GetAt(k1);
                             el._object_connected = false;
                             el._ready_for_disconnect = false;
                         }
-                        was_dial_successfull = false;
+                        is_dial_allowed = false;
 
                         // At the first check on a new calendar day, a single-slot schedule is
                         // re-armed so it can dial again that day.
-                        if (yestarday.Day != DateTime.Now.Day)
+                        if (checkedDay.Day != DateTime.Now.Day)
                         {
                             if (dateArray4Reglament.GetCount() == 1)
                             {
                                 dateArray4Reglament.GetAt(0)._isUnknown = true;
                             }
-                            yestarday = DateTime.Now;
+                            checkedDay = DateTime.Now;
                         }
 
                         m1 = 0;
@@ -592,25 +587,23 @@ namespace Torleria.Opc
                                 dateArray4Reglament.GetAt(m1)._date == TimeSpan.Zero
                                 )
                             {
-                                DateTime dt1_ =
+                                DateTime now =
                                     DateTime.Now;
-                                TimeSpan ts1 = dateArray4Reglament.GetAt(m1)._date;
-                                DateTime dt2_ =
-                                    new DateTime(dt1_.Year, dt1_.Month, dt1_.Day, 0, 0, 0) +
-                                    ts1;
-                                TimeSpan di2 = el._call_enable_interval;
+                                DateTime slotStart =
+                                    new DateTime(now.Year, now.Month, now.Day, 0, 0, 0) +
+                                    dateArray4Reglament.GetAt(m1)._date;
                                 if (el._call_time == TimeSpan.Zero ||
-                                    ((dt1_ >= dt2_) && (dt1_ < (dt2_ + di2))))
+                                    ((now >= slotStart) && (now < (slotStart + el._call_enable_interval))))
                                 {
                                     arraysOfIndexOfSuccessDial[i] = m1;
-                                    was_dial_successfull = true;
+                                    is_dial_allowed = true;
                                     break;
                                 }
                             }
                             m1++;
                         }
 
-                        if (was_dial_successfull == false)
+                        if (is_dial_allowed == false)
                         {
                             // When no slot is due, the loop moves to the next group. After the
                             // last group it sleeps 30 s before scanning again.
@@ -659,9 +652,9 @@ namespace Torleria.Opc
                                     Thread.Sleep(100);
                                     if (firstDev._vkt7Helper.m_IsModemConnected != 0)
                                     {
-                                        for (int k2 = 0; k2 < devicelol_Array.GetCount(); k2++)
+                                        for (int k2 = 0; k2 < devicesOfGroup.GetCount(); k2++)
                                         {
-                                            el = (Vkt7Device)devicelol_Array.GetAt(k2);
+                                            el = (Vkt7Device)devicesOfGroup.GetAt(k2);
                                             el._object_connected = true;
                                         }
                                         break;
@@ -687,7 +680,7 @@ namespace Torleria.Opc
                     bool doibeginToDisconnect = true;
 
                     int m;
-                    for (m = 0; m < devicelol_Array.GetCount(); m++)
+                    for (m = 0; m < devicesOfGroup.GetCount(); m++)
                     {
                         // When every device is SKIP, the line is dropped and the whole group is
                         // reset to SKIP.
@@ -696,9 +689,9 @@ namespace Torleria.Opc
                         {
                             Disconnect();
                             Thread.Sleep(500);
-                            for (int t = 0; t < devicelol_Array.GetCount(); t++)
+                            for (int t = 0; t < devicesOfGroup.GetCount(); t++)
                             {
-                                Vkt7Device dev = (Vkt7Device)devicelol_Array.GetAt(t);
+                                Vkt7Device dev = (Vkt7Device)devicesOfGroup.GetAt(t);
                                 dev._object_connected = false;
                                 dev._ready_for_disconnect = false;
                                 dev._can_disconnect = false;
@@ -707,7 +700,7 @@ namespace Torleria.Opc
                             break;
                         }
 
-                        el = (Vkt7Device)devicelol_Array.GetAt(m);
+                        el = (Vkt7Device)devicesOfGroup.GetAt(m);
                         if (el._object_connected == false)
                         {
                             doibeginToDisconnect = false;
@@ -762,9 +755,9 @@ namespace Torleria.Opc
                         // Marks the schedule slot that was used as completed, so the same window
                         // does not dial again until it is re-armed.
                         dateArray4Reglament.GetAt(arraysOfIndexOfSuccessDial[i])._isUnknown = false;
-                        for (int t = 0; t < devicelol_Array.GetCount(); t++)
+                        for (int t = 0; t < devicesOfGroup.GetCount(); t++)
                         {
-                            Vkt7Device dev = (Vkt7Device)devicelol_Array.GetAt(t);
+                            Vkt7Device dev = (Vkt7Device)devicesOfGroup.GetAt(t);
                             dev._object_connected = false;
                             dev._ready_for_disconnect = false;
                             dev._can_disconnect = false;
