@@ -51,85 +51,85 @@ namespace Torleria.Opc
         /// </summary>
         public ItemAttributes SetItemAttributes(IElementOptions options)
         {
-            IProperty val = null;
+            IProperty prop = null;
             ItemAttributes attributes = new ItemAttributes(this);
 
             if (options.Kind == KindItems.KindConnection)
                 return attributes;
 
             //ID
-			val = options.Properties.Find("ID");
-            if (val == null)
+			prop = options.Properties.Find("ID");
+            if (prop == null)
             {
                 string strError = String.Format("Не найдено обязательное свойство \"ID\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
             // These are unboxing casts, so a property whose stored type differs from the cast
             // throws InvalidCastException.
-            attributes._ID = (int)val.Value;
+            attributes._ID = (int)prop.Value;
 
             //Type
-            val = options.Properties.Find("Type");
-            if (val == null)
+            prop = options.Properties.Find("Type");
+            if (prop == null)
             {
                 string strError = String.Format("Не найдено обязательное свойство \"Type\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            attributes._Type = (ItemAttributes.ItemType)(int)(val.Value);
+            attributes._Type = (ItemAttributes.ItemType)(int)(prop.Value);
 
             //SubType
-            val = options.Properties.Find("SubType");
-            if (val == null)
+            prop = options.Properties.Find("SubType");
+            if (prop == null)
             {
                 string strError = String.Format("Не найдено обязательное свойство \"SubType\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            attributes._SubType = (ItemAttributes.ItemType)(int)(val.Value);
+            attributes._SubType = (ItemAttributes.ItemType)(int)(prop.Value);
 
             //ReadOnly
-            val = options.Properties.Find("ReadOnly");
-            if (val == null)
+            prop = options.Properties.Find("ReadOnly");
+            if (prop == null)
             {
                 string strError = String.Format("Не найдено обязательное свойство \"ReadOnly\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            attributes._ReadOnly = (int)(val.Value);
+            attributes._ReadOnly = (int)(prop.Value);
 
             //NonStatic
-            val = options.Properties.Find("NonStatic");
-            if (val == null)
+            prop = options.Properties.Find("NonStatic");
+            if (prop == null)
             {
                 string strError = String.Format("Не найдено обязательное свойство \"NonStatic\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            attributes._NonStatic = (int)(val.Value);
+            attributes._NonStatic = (int)(prop.Value);
 
             //IsPar
-            val = options.Properties.Find("IsPar");
-            if (val == null)
+            prop = options.Properties.Find("IsPar");
+            if (prop == null)
             {
                 string strError = String.Format("Не найдено обязательное свойство \"IsPar\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            attributes._IsPar = (int)(val.Value);
+            attributes._IsPar = (int)(prop.Value);
 
             //ListMember
-            val = options.Properties.Find("ListMember");
-            if (val == null)
+            prop = options.Properties.Find("ListMember");
+            if (prop == null)
             {
                 string strError = String.Format("Не найдено обязательное свойство \"ListMember\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            attributes._ListMember = (string)(val.Value);
+            attributes._ListMember = (string)(prop.Value);
 
             //ArraySize
-            val = options.Properties.Find("ArraySize");
-            if (val == null)
+            prop = options.Properties.Find("ArraySize");
+            if (prop == null)
             {
                 string strError = String.Format("Не найдено обязательное свойство \"ArraySize\" для элемента {0}", options.Kind);
                 throw new UserException(strError, _Services);
             }
-            attributes._ArraySize = (int)(val.Value);
+            attributes._ArraySize = (int)(prop.Value);
 
             return attributes;
         }
