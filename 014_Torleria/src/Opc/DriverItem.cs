@@ -157,18 +157,18 @@ namespace Torleria.Opc
                     changed = true;
                 else if (_PrevVal.Value.GetType().IsArray)
                 {
-                    Array A = (Array)_LastVal.Value;
-                    Array B = (Array)_PrevVal.Value;
+                    Array lastArray = (Array)_LastVal.Value;
+                    Array prevArray = (Array)_PrevVal.Value;
 
-                    if (A.Length != B.Length)
+                    if (lastArray.Length != prevArray.Length)
                     {
                         changed = true;
                     }
                     else
                     {
-                        for (int i = 0; i < A.Length; i++)
+                        for (int i = 0; i < lastArray.Length; i++)
                         {
-                            if (!A.GetValue(i).Equals(B.GetValue(i)))
+                            if (!lastArray.GetValue(i).Equals(prevArray.GetValue(i)))
                             {
                                 changed = true;
                                 break;
@@ -214,14 +214,14 @@ namespace Torleria.Opc
         {
             _PrevVal = _LastVal;
 
-            object[] A = (object[])_LastVal.Value;
-            OpcValue[] gOpcVal = new OpcValue[A.Length];
-            for (int i = 0; i < gOpcVal.Length; i++)
+            object[] elements = (object[])_LastVal.Value;
+            OpcValue[] values = new OpcValue[elements.Length];
+            for (int i = 0; i < values.Length; i++)
             {
-                gOpcVal[i] = new OpcValue(A[i], _LastVal.Quality, _LastVal.Time.ToUniversalTime());
+                values[i] = new OpcValue(elements[i], _LastVal.Quality, _LastVal.Time.ToUniversalTime());
             }
 
-            return gOpcVal;
+            return values;
         }
 
         public override void OnTimer()
