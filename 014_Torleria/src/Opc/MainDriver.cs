@@ -112,7 +112,6 @@ namespace Torleria.Opc
             // The sort works on a copy, so consuming it does not empty the driver's own device
             // list.
             DeviceArray TmpDevices = new DeviceArray();
-            i = 0;
             while ( i < _deviceElements.GetCount())
             {
                 TmpDevices.Add(_deviceElements.GetAt(i));
