@@ -123,11 +123,11 @@ namespace Torleria.Opc
                 BasicDevice device = TmpDevices.GetAt(0);
                 DeviceCommSettings commSetting = device._commSettings;
 
-                DeviceArray tmpArr = new DeviceArray();
+                DeviceArray sameCommDevices = new DeviceArray();
                 if (commSetting._ConnectType == "IP network")
                 {
-                    tmpArr.Add(device);
-                    _SameCommDevArray.Add(tmpArr);
+                    sameCommDevices.Add(device);
+                    _SameCommDevArray.Add(sameCommDevices);
                     TmpDevices.Remove(device);
                 }
                 else
@@ -141,13 +141,13 @@ namespace Torleria.Opc
                         DeviceCommSettings TmpCommSettings = TmpDevice._commSettings;
                         if (TmpCommSettings._CommName == commSetting._CommName && TmpCommSettings._ConnectType != "IP network")
                         {
-                            tmpArr.Add(TmpDevice);
+                            sameCommDevices.Add(TmpDevice);
                         }
                         i++;
                     }
 
-                    if (tmpArr.GetCount() > 0)
-                        _SameCommDevArray.Add(tmpArr);
+                    if (sameCommDevices.GetCount() > 0)
+                        _SameCommDevArray.Add(sameCommDevices);
 
                     // Removal restarts at index 0 after each hit, because Remove shifts the
                     // remaining items. The head device matches its own name, so the outer loop
