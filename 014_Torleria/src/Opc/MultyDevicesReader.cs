@@ -187,7 +187,6 @@ namespace Torleria.Opc
 
                     //Определим необходимость выполнения каких-либо действий. 
                     //Если все устройства вырублены, результат будет 0
-					j = 0;
                     for (j = 0; j < _DevArray.GetCount(); j++)
                     {
                         if (_DevArray.GetAt(j)._Status != BasicDevice.Status.SKIP)
