@@ -383,10 +383,10 @@ namespace Torleria.Opc
 				return PyramidDevice.RET_FATAL_ERROR;
 			}
 			//И получаем указатель на последовательный порт
-			object TmpPortNumber = 0; 
+			object commPortPtr = 0; 
 			// Errors from here on are not inside the try block, so they propagate as UserException
 			// to StartMainThread.
-			returnResult = (int)TmpDev._PyramidHelper.GetPtrOnCommPort( out TmpPortNumber );
+			returnResult = (int)TmpDev._PyramidHelper.GetPtrOnCommPort( out commPortPtr );
 			if (returnResult != 0)
 			{
 				throw new UserException( (string)TmpDev._PyramidHelper.GetLastError(), _Services );
@@ -395,7 +395,7 @@ namespace Torleria.Opc
 			for (int i = 1; i < _DevArray.GetCount (); i++)
 			{
 				TmpDev = (PyramidDevice)_DevArray.GetAt(i);
-				returnResult = (int)TmpDev._PyramidHelper.SetPtrOnCommPort((int)TmpPortNumber);
+				returnResult = (int)TmpDev._PyramidHelper.SetPtrOnCommPort((int)commPortPtr);
 				if (returnResult != 0)
 				{
 					throw new UserException( (string)TmpDev._PyramidHelper.GetLastError(), _Services );
