@@ -39,17 +39,17 @@ namespace Torleria.Opc.Pyramid
         private string _DeviceVersion;
         private bool _PyramidHelperInited;
 
+        public ItemAttributesArray _attributesArrayAll;
+
         /// <summary>
         /// Static items are those with _NonStatic == 0. When this flag is set they are polled at
         /// their subscribe period like every other item.
         /// </summary>
-        public ItemAttributesArray _attributesArrayAll;
-
+        private bool _AlwaysReadStaticVars;
         /// <summary>
         /// Minimum gap between reads of a static item when _AlwaysReadStaticVars is false. It
         /// applies on top of the item's own subscribe period.
         /// </summary>
-        private bool _AlwaysReadStaticVars;
         private TimeSpan _StaticPeriod;
 
 
