@@ -955,7 +955,7 @@ namespace Torleria.Opc.Pyramid
             {
                 case RET_OK:
                     {
-                        UInt16 _devType = (UInt16)deviceTypeValue;
+                        UInt16 deviceType = (UInt16)deviceTypeValue;
                         strDeviceVersion = (string)deviceVersionValue;
                         break;
                     }
