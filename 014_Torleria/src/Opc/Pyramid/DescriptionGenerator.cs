@@ -40,18 +40,18 @@ namespace Torleria.Opc.Pyramid
             string path = this._appPath + "\\Data";
             string pxmlString = "";
 
-            DirectoryInfo d = new DirectoryInfo(path);
-            if (d.Exists)
+            DirectoryInfo dataFolder = new DirectoryInfo(path);
+            if (dataFolder.Exists)
             {
                 // Every .pxml file is appended in the order GetFiles returns, inside one Config
                 // root.
-                FileInfo[] all = d.GetFiles("*.pxml");
+                FileInfo[] files = dataFolder.GetFiles("*.pxml");
 
-                for (long j = 0; j < all.Length; j++)
+                for (long j = 0; j < files.Length; j++)
                 {
                     // Description files are read as Windows-1251 text.
                     System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(1251);
-                    using (StreamReader sr = new StreamReader(all[j].FullName, encoding))
+                    using (StreamReader sr = new StreamReader(files[j].FullName, encoding))
                         pxmlString += sr.ReadToEnd();
                 }
             }
