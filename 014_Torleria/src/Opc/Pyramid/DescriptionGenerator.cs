@@ -19,8 +19,7 @@ namespace Torleria.Opc.Pyramid
 
         static Stream GetResourceStream(Type type, string filename)
         {
-            Stream stream = type.Assembly.GetManifestResourceStream(type, filename);
-            return stream;
+            return type.Assembly.GetManifestResourceStream(type, filename);
         }
 
 		// Реализация интерфейса IDescriptionGenerator
