@@ -180,11 +180,9 @@ namespace Torleria.Opc.Pyramid
                        if (in_buffer.Length >= 2)
                        {
                             UInt16 crc, buffer_crc;
-                            int check;
                             crc = Torleria.Service.CommPortEx.Crc16(in_buffer, (ulong)in_buffer.Length - 2);
                             buffer_crc = BitConverter.ToUInt16(in_buffer, in_buffer.Length - 2);
-                            check = crc == buffer_crc ? 1 : -1;
-                            if (check == 1) 
+                            if (crc == buffer_crc) 
                             {                            
                                 return RetCode.fSUCCESS;
                             }
