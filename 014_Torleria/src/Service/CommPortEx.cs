@@ -122,9 +122,8 @@ namespace Torleria.Service
 						// low CRC byte comes first on the wire.
 						UInt16 crcReceived = BitConverter.ToUInt16(_InBuffer, _nBytesRead - 2);
 
-						int crcValid = (crcCommand == crcReceived) ? 1 : -1;
-						if (crcValid == 1)
-							return crcValid;
+						if (crcCommand == crcReceived)
+							return 1;
 
 						// A bad CRC before the last try falls through to a resend.
 						if (i == ( _RepeatCounter - 1)) 
