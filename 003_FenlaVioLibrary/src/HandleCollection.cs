@@ -11,14 +11,14 @@ namespace FenlaVio.Library
 		/// <summary>
 		/// Live entries (HandleEntry) in the order they were added.
 		/// </summary>
-		public ArrayList arr = new ArrayList();
+		public ArrayList entries = new ArrayList();
 		private int lastHandle = 0;
 
 		public int Add(object item)
 		{
-			lock (arr)
+			lock (entries)
 			{
-				arr.Add(new HandleEntry(++lastHandle, item));
+				entries.Add(new HandleEntry(++lastHandle, item));
 				return lastHandle;
 			}
 		}
@@ -28,16 +28,16 @@ namespace FenlaVio.Library
 		/// </summary>
 		public object GetAt(int handle)
 		{
-			lock (arr)
-				return ((HandleEntry)arr[IndexOf(handle)]).Item;
+			lock (entries)
+				return ((HandleEntry)entries[IndexOf(handle)]).Item;
 		}
 
 		public object GetAndRemove(int handle)
 		{
-			lock (arr)
+			lock (entries)
 			{
 				object item = GetAt(handle);
-				arr.RemoveAt(IndexOf(handle));
+				entries.RemoveAt(IndexOf(handle));
 				return item;
 			}
 		}
@@ -49,10 +49,10 @@ namespace FenlaVio.Library
 
 		private int IndexOf(int handle)
 		{
-			lock (arr)
+			lock (entries)
 			{
-				for (int i = 0; i < arr.Count; i++)
-					if (((HandleEntry)arr[i]).Handle == handle)
+				for (int i = 0; i < entries.Count; i++)
+					if (((HandleEntry)entries[i]).Handle == handle)
 						return i;
 			}
 			throw new ArgumentException(string.Format("Неизвестный handle: {0}", handle), "handle");
@@ -76,8 +76,8 @@ namespace FenlaVio.Library
 
 		private object[] Snapshot()
 		{
-			lock (arr)
-				return arr.ToArray();
+			lock (entries)
+				return entries.ToArray();
 		}
 
 		/// <summary>

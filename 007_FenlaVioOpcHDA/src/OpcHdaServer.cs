@@ -61,7 +61,7 @@ namespace FenlaVio.Opc.HDA
 			string fileName = Path.Combine(dirName, string.Format( "HdaServer.[{0}].Запросы.txt", GetHashCode() ) );
 			using (IndentedTextWriter writer = new IndentedTextWriter(new StreamWriter(fileName), "  "))
 			{
-				writer.WriteLine("Запросы ({0} шт.):", transactions.arr.Count);
+				writer.WriteLine("Запросы ({0} шт.):", transactions.entries.Count);
 				foreach (object transaction in transactions)
 				{
 					if (transaction != null)
