@@ -79,8 +79,7 @@ namespace FenlaVio.Library
 			AssemblyName assemblyName = AssemblyName.GetAssemblyName(fileName);
 			// Only the name is taken from the file; the domain loads by name. Returning the
 			// Assembly to the calling domain also loads it there.
-			Assembly assembly = Domain.Load(assemblyName);
-			return assembly;
+			return Domain.Load(assemblyName);
 		}
 
 		/// <summary>

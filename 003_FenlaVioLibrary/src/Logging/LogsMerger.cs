@@ -13,10 +13,9 @@ namespace FenlaVio.Library.Logging
 	    /// </summary>
 		static public void MergeTempFiles(string tempFilesSearchPattern, string archiveFileName, string directoryPath)
 		{
-			string[] fileNames;
 			// Names only: GetFiles returns paths that already start with directoryPath, and a relative
 			// directoryPath would be doubled by the Path.Combine calls below.
-			fileNames = Array.ConvertAll<string, string>(Directory.GetFiles(directoryPath, tempFilesSearchPattern), Path.GetFileName);
+			string[] fileNames = Array.ConvertAll<string, string>(Directory.GetFiles(directoryPath, tempFilesSearchPattern), Path.GetFileName);
 			System.Collections.ArrayList arrList = new System.Collections.ArrayList(fileNames);
 			
 			// Appended in descending name order; when the tick strings have equal length, that
@@ -119,8 +118,7 @@ namespace FenlaVio.Library.Logging
 		{
 			if (File.Exists(path))
 			{
-				FileInfo info = new FileInfo(path);
-				return info.Length;
+				return new FileInfo(path).Length;
 			}
 			else
 			{

@@ -99,8 +99,7 @@ namespace FenlaVio.Library.Logging
 			get
 			{
 				string path = System.Reflection.Assembly.GetAssembly(typeof(MessagesToFileWriter)).Location;
-				string dir = Path.GetDirectoryName(path);
-				return dir;
+				return Path.GetDirectoryName(path);
 			}
 		}
 		
@@ -129,8 +128,7 @@ namespace FenlaVio.Library.Logging
 				
 				// For "messages.log" this gives "messages.*.log", which matches temp files such as
 				// "messages.12345.log".
-				string searchPattern = string.Format("{0}.*{1}", fileNameWithoutExtension, ext);
-				return searchPattern;
+				return string.Format("{0}.*{1}", fileNameWithoutExtension, ext);
 			}
 		}
 		
