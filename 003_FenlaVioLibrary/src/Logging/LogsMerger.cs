@@ -16,14 +16,14 @@ namespace FenlaVio.Library.Logging
 			// Names only: GetFiles returns paths that already start with directoryPath, and a relative
 			// directoryPath would be doubled by the Path.Combine calls below.
 			string[] fileNames = Array.ConvertAll<string, string>(Directory.GetFiles(directoryPath, tempFilesSearchPattern), Path.GetFileName);
-			System.Collections.ArrayList arrList = new System.Collections.ArrayList(fileNames);
+			System.Collections.ArrayList sortedNames = new System.Collections.ArrayList(fileNames);
 			
 			// Appended in descending name order; when the tick strings have equal length, that
 			// puts the highest timer value first.
-			arrList.Sort();
-			arrList.Reverse();
+			sortedNames.Sort();
+			sortedNames.Reverse();
 			
-			foreach (string fileName in arrList)
+			foreach (string fileName in sortedNames)
 			{
                 // Each file has its own try, so one failure does not stop the rest. A file is
                 // deleted only after it was appended.
