@@ -211,17 +211,16 @@ namespace FenlaVio.Library
 		{
 			// Passing true skips the object's own ICustomTypeDescriptor, so wrapping another
 			// wrapper lists its real properties.
-			PropertyDescriptorCollection moc=TypeDescriptor.GetProperties(_obj,true);
+			PropertyDescriptorCollection props=TypeDescriptor.GetProperties(_obj,true);
 
-			foreach (PropertyDescriptor pd in  moc)
+			foreach (PropertyDescriptor pd in  props)
 			{
 				if (pd.Attributes[typeof(DynamicPropertiesAttribute)]!=null)
 				{															
 					// A marked property must hold a Hashtable; any other value makes ht null and
 					// the loop throws. Keys are taken once here, so entries added later do not
 					// appear.
-					object o=pd.GetValue(this._obj);
-					Hashtable ht=o as Hashtable;
+					Hashtable ht=pd.GetValue(this._obj) as Hashtable;
 					foreach (object key in ht.Keys)
 					{
 						this._propsCollection.Add(new DynamicPropertyDescriptor(pd,ht,key));
@@ -245,8 +244,8 @@ namespace FenlaVio.Library
 		{
 			// No Hashtable expansion happens here. Every property, including marked ones, becomes
 			// read-only.
-			PropertyDescriptorCollection moc=TypeDescriptor.GetProperties(_obj,true);
-			foreach (PropertyDescriptor pd in  moc)
+			PropertyDescriptorCollection props=TypeDescriptor.GetProperties(_obj,true);
+			foreach (PropertyDescriptor pd in  props)
 			{
 				this._propsCollection.Add(new ReadOnlyPropertyDescriptor(pd));
 			}
@@ -304,8 +303,8 @@ namespace FenlaVio.Library
 
 		protected override void CreatePropsCollection()
 		{
-			PropertyDescriptorCollection moc=TypeDescriptor.GetProperties(_obj,true);
-			foreach (PropertyDescriptor pd in  moc)
+			PropertyDescriptorCollection props=TypeDescriptor.GetProperties(_obj,true);
+			foreach (PropertyDescriptor pd in  props)
 			{
 				this._propsCollection.Add(new MyPropDescFBOptions(pd,isReadonly));
 			}
@@ -343,36 +342,36 @@ namespace FenlaVio.Library
 		protected string ParseDescription(bool isLongNeeded)
 		{
 			string name=this._PropDesc.Name;
-			string longName="";
+			string chosen="";
 
 			string[] names=this._PropDesc.Description.Split('^');			
 
 			if (names.Length!=0)
 			{
-				longName=names[0];
+				chosen=names[0];
 
 				for (int i=1;i<names.Length;i++)
 				{
 					if (isLongNeeded)
 					{
-						if (names[i].Length>longName.Length)
+						if (names[i].Length>chosen.Length)
 						{
-							longName=names[i];
+							chosen=names[i];
 						}
 					}
 					else
 					{
-						if (names[i].Length<longName.Length)
+						if (names[i].Length<chosen.Length)
 						{
-							longName=names[i];
+							chosen=names[i];
 						}
 					}
 				}
 			}
 
-			if (longName=="") longName=name;
+			if (chosen=="") chosen=name;
 
-			return longName;
+			return chosen;
 		}
 
 		public override string Description
