@@ -71,8 +71,7 @@ namespace FenlaVio.Library.GUI
 				throw new Exception(string.Format("В классе должно быть свойство ICollection {0}", propertyName));
 			
 			// A null value makes GetEditStyle and EditValue fall back to the base editor.
-			ICollection collection = (ICollection)propertyInfo.GetValue(context.Instance, null);
-			return collection;
+			return (ICollection)propertyInfo.GetValue(context.Instance, null);
 		}
 
 		/// <summary>

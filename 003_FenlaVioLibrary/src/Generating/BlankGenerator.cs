@@ -19,17 +19,17 @@ namespace FenlaVio.Library.Generating
             BindingFlags BF = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
             foreach (System.Reflection.MemberInfo MI in ReflectionHlp.GetProperties(GetType(), BF))
             {
-                Attribute BlankPropGenerator = Attribute.GetCustomAttribute(MI, typeof(BlankArgAttribute), true);
-                if (BlankPropGenerator == null) continue;
+                Attribute BlankArg = Attribute.GetCustomAttribute(MI, typeof(BlankArgAttribute), true);
+                if (BlankArg == null) continue;
                 // For example, a property Title fills the placeholder "_Title_".
-                string S = string.Format("_{0}_", MI.Name);
+                string Placeholder = string.Format("_{0}_", MI.Name);
                 object Obj = null;
                 if (MI != null) Obj = ReflectionHlp.GetValue(MI, this);
                 IGenerator Code_Generator = GeneratorFactory.GetGenerator(Obj);
                 string SubCode = Code_Generator.GetCode();
                 // Replacements run in property order, so a placeholder inside text inserted
                 // earlier is also replaced by a later property.
-                Code = Code.Replace(S, SubCode);
+                Code = Code.Replace(Placeholder, SubCode);
             }
 
             return Code.ToString();
