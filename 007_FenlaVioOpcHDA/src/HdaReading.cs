@@ -77,7 +77,6 @@ namespace FenlaVio.Opc.HDA
 		public ReadTransactionReading(ITransactionCounter counter,int clientHandle):base(clientHandle)
 		{
 			this.counter = counter;
-			_clientHandle = clientHandle;
 		}
 		protected override void OnReadComplete()
 		{
@@ -112,7 +111,7 @@ namespace FenlaVio.Opc.HDA
 				valueArchive.Add(values);
 		}
 		/// <summary>
-		/// True only when at least one non-null batch has arrived since the last GetOrClearValues.
+		/// True only when at least one non-null batch has arrived since the last GetAndClearValues.
 		/// </summary>
 		public bool IsRead
 		{
@@ -125,7 +124,7 @@ namespace FenlaVio.Opc.HDA
 		/// Joins all stored batches in arrival order and empties the store. Example: batches of 3
 		/// and 2 values give one result of 5 values, SendValueCount grows by 5 and SendCount by 1.
 		/// </summary>
-		public OpcHdaValues GetOrClearValues()
+		public OpcHdaValues GetAndClearValues()
 		{
 			ArrayList timeStamps = new ArrayList();
 			ArrayList qualities = new ArrayList();

@@ -5,7 +5,7 @@ namespace FenlaVio.Opc.HDA
 	/// </summary>
 	public class HdaServerItem:IHdaServerItem
 	{
-		#region Private Classes
+		#region Nested Classes
 		public class HdaTreeItem:IHdaTreeItem
 		{
 			public HdaTreeItem(string id)
@@ -37,7 +37,7 @@ namespace FenlaVio.Opc.HDA
 			this.aggregates = aggregates;
 		}
 
-		#region IHdaProcessingItemToClient Members
+		#region IHdaServerItem Members
 		public int ClientHandle
 		{
 			get { return _client; }

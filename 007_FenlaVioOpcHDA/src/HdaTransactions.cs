@@ -22,7 +22,7 @@ namespace FenlaVio.Opc.HDA
 		#region IInitializableTransaction Members
 
 		public abstract void Start();
-		public abstract void Cancel(int canselId);
+		public abstract void Cancel(int cancelId);
 		public abstract bool IsReadyToSendData{get;}
 		/// <summary>
 		/// Возвращает ложь, если транзакция выполняет конечные действия (например read), и true, если
@@ -78,7 +78,7 @@ namespace FenlaVio.Opc.HDA
 		{
 			get{return serverItems.Length;}
 		}
-		#region IHdaTransaction Members
+		#region ITransaction Members
 		
 		/// <summary>
 		/// Инициализация транзакци ДОЛЖНА производиться в наследнике, путем вызова <see cref="StartServerItem"/> для всех 
@@ -137,7 +137,7 @@ namespace FenlaVio.Opc.HDA
 				// values, in item order.
 				if(reading!= null && reading.IsRead)
 				{
-					OpcHdaItem hdaItem = new OpcHdaItem(reading.GetOrClearValues());
+					OpcHdaItem hdaItem = new OpcHdaItem(reading.GetAndClearValues());
 					hdaItem.Client = reading.ClientHandle;
 					hdaItem.Aggregate = (int)GetAggregateId(i);
 					items.Add(hdaItem);
@@ -439,7 +439,7 @@ namespace FenlaVio.Opc.HDA
 			{
 				base.OnRead(values, result);
 				if(--left == 0)
-					reading.OnRead(GetOrClearValues(), Result);
+					reading.OnRead(GetAndClearValues(), Result);
 			}
 		}
 	}

@@ -10,7 +10,7 @@ namespace FenlaVio.Opc.HDA
 	public interface ITransaction
 	{
 		void Start();
-		void Cancel(int canselId);
+		void Cancel(int cancelId);
 		bool IsReadyToSendData{get;}
 		bool IsEndless{get;}
 		void SendData();

@@ -42,7 +42,7 @@ namespace FenlaVio.Opc.HDA
 		/// <summary>
 		/// Last id of the twenty-state range, matching the loop bound of 20 in Aggregates.
 		/// </summary>
-		private const Aggregate Time_InState_20 = (Aggregate)5519;
+		private const Aggregate Time_InState_19 = (Aggregate)5519;
 		/// <summary>
 		/// Built once on first read and shared by all instances; never rebuilt afterwards.
 		/// </summary>
@@ -63,7 +63,7 @@ namespace FenlaVio.Opc.HDA
 					
 					al.AddRange(otherAggregates);
 
-					// The bound of 20 must stay in step with Time_InState_00..Time_InState_20; the
+					// The bound of 20 must stay in step with Time_InState_00..Time_InState_19; the
 					// name for i = 3 becomes "tTimeInState_3++".
 					for(int i = 0; i < 20; i++)
 						al.Add(new HdaAggregate(Time_InState_00 + i, string.Format("tTimeInState_{0}++", i), string.Format("Время  в состоянии '{0}' нарастающим итогом", i)));
