@@ -527,12 +527,9 @@ namespace FenlaVio.Opc.Hard
 		}
 
 		/// <summary>
-		/// The empty arrays are overwritten at once, so a null argument leaves the matching field
-		/// null rather than empty.
+		/// A null argument leaves the matching field null rather than empty.
 		/// </summary>
 		public ItemHandles(int[] servers, int[] errors) {
-			Servers = new int[0];
-			Errors = new int[0];
 			Servers = servers;
 			Errors = errors;
 		}
@@ -555,13 +552,9 @@ namespace FenlaVio.Opc.Hard
 		}
 
 		/// <summary>
-		/// The empty defaults are replaced by the arguments. The three arrays are kept by
-		/// reference, and index i of each describes the same sample.
+		/// The three arrays are kept by reference, and index i of each describes the same sample.
 		/// </summary>
 		public OpcHdaValues(DateTime[] timestamps, int[] qualities, object[] values) {
-			TimeStamps = new DateTime[0];
-			Qualities = new int[0];
-			Values = new object[0];
 			TimeStamps = timestamps;
 			Qualities = qualities;
 			Values = values;
