@@ -13,7 +13,7 @@ namespace Torleria.Opc.Vkt7
 
         //чиатель, в который будет слаться информация при вычитке архива
         public InSAT.MasterOpc.Common.IHistorianReadAnswer _HistorianReading = null;
-        //чиатель, в который будет слаться информация при .. Впрочем не используется
+        //чиатель, в который будет слаться информация при подписке на архив
         public InSAT.MasterOpc.Common.IHistoricAdviseAnswer _AdviseReading = null;
 
         public DateTimeArray()

@@ -8,7 +8,7 @@ namespace Torleria.Opc.Vkt7
       //Дата
       public DateTime _date;
 
-      //Промежуточная дата до инициализации или нет( см TArch _dll_date_idx )
+      //Запись за дату ещё не считана с прибора
       public bool _IsUnknown ;
     }
 }
