@@ -79,8 +79,7 @@ namespace Torleria.Opc
       // Storing the previous value here is what stops the same value being pushed twice.
       _PrevVal = _LastVal;
       // Times go to the runtime in UTC.
-      OpcValue val = new OpcValue(_LastVal.Value, _LastVal.Quality, _LastVal.Time.ToUniversalTime());
-      return val;
+      return new OpcValue(_LastVal.Value, _LastVal.Quality, _LastVal.Time.ToUniversalTime());
     }
 
     // Вызывается таймером, чтобы обеспечить работу SPY по подписке

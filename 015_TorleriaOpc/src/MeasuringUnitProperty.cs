@@ -55,8 +55,7 @@ namespace Torleria.Opc
             // a caller can retry until the device has answered once.
             if (loc_val.Quality != OpcQuality.BadCommFailure)
             {
-                OpcValue prop_val = new OpcValue(loc_val.Value, loc_val.Quality, loc_val.Time.ToUniversalTime());
-                _callback.OnData(prop_val);
+                _callback.OnData(new OpcValue(loc_val.Value, loc_val.Quality, loc_val.Time.ToUniversalTime()));
                 _IsSended = true;
             }
         }

@@ -47,8 +47,7 @@ namespace Torleria.Opc
             // the push can be retried later.
             if (loc_val.Quality != OpcQuality.BadCommFailure)
             {
-                OpcValue prop_val = new OpcValue(loc_val.Value, loc_val.Quality, loc_val.Time.ToUniversalTime());
-                _callback.OnData(prop_val);
+                _callback.OnData(new OpcValue(loc_val.Value, loc_val.Quality, loc_val.Time.ToUniversalTime()));
                 _IsSended = true;
             }
         }

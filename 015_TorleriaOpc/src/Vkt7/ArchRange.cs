@@ -27,8 +27,7 @@ namespace Torleria.Opc.Vkt7
 		{
 			int NumberOfDaysInMonth = DateTime.DaysInMonth(Year, Month);
 			int ValidReportDay = ReportDay > NumberOfDaysInMonth ? NumberOfDaysInMonth : ReportDay;
-			DateTime ReportDateTime = new DateTime(Year, Month, ValidReportDay);
-			return ReportDateTime;
+			return new DateTime(Year, Month, ValidReportDay);
 		}
 
         /// <summary>

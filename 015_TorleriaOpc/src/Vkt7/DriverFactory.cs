@@ -57,8 +57,7 @@ namespace Torleria.Opc.Vkt7
     {
       // Looks up the resource by the namespace of the given type plus the file name; the result is
       // null if it is not embedded.
-      Stream stream = type.Assembly.GetManifestResourceStream(type, filename);
-      return stream;
+      return type.Assembly.GetManifestResourceStream(type, filename);
     }
 
     public string Description
