@@ -151,7 +151,7 @@ namespace Torleria.Opc.Vkt7
                         // from it, other types keep their earlier texts.
                         case 10:
                             NumberMark = 0;
-                            if ( (Type != 46)&&(Type != 47)) break;
+                            if ( (Type != ItemAttributes.EntryTimes)&&(Type != ItemAttributes.EntryTimes + 1)) break;
                             Int16[] itms;
                             itms = archVal._WordArray();
                             string[] val_name= {"Tбез пит.",
@@ -251,7 +251,7 @@ namespace Torleria.Opc.Vkt7
            }
             // Single-valued parameters repeat their first text in all five slots; types 46 and 47
             // keep five separate counters.
-            if ((Type != 46) && ( Type != 47))
+            if ((Type != ItemAttributes.EntryTimes) && ( Type != ItemAttributes.EntryTimes + 1))
             for (i = 1; i < 5; i++)
             {
                 strValue._strValue[i] = strValue._strValue[0];
@@ -269,17 +269,17 @@ namespace Torleria.Opc.Vkt7
                 // whatever the machine's culture.
                 strValue._strValue[i] = strValue._strValue[i].Replace(".", ",");
             }
-            if (Type == 46)
+            if (Type == ItemAttributes.EntryTimes)
             {
                 return;
 
             }
-            if (Type == 47)
+            if (Type == ItemAttributes.EntryTimes + 1)
             {
                 return;
 
             }
-            if ((Type == 44) || (Type == 45))
+            if ((Type == ItemAttributes.EntryNS) || (Type == ItemAttributes.EntryNS + 1))
             {
                // Flag characters map to numbers: a space gives 0, "*" gives 1, and anything else
                // also gives 0.
