@@ -1101,7 +1101,7 @@ namespace JalveVex.Windows.Actions
                 {
                     if (_actionList != null)
                     {
-                        // Stop old idle updates
+                        // Clear the old list's tooltips
                         SyncToolTipAll(false);
                         // Unsubscribes before to prevent double unregistrations due to disposal
 						_actionList.Disposed -= _actionListDisposedHandler;
@@ -1112,7 +1112,7 @@ namespace JalveVex.Windows.Actions
                     {
 						_actionList.ActionChanged += _actionChangedHandler;
 						_actionList.Disposed += _actionListDisposedHandler;
-                        // Restart idle updates
+                        // Set the new list's tooltips
                         SyncToolTipAll(true);
                     }
                 }
@@ -1128,7 +1128,7 @@ namespace JalveVex.Windows.Actions
                 {
                     if (_toolTip != null)
                     {
-                        // Stop old idle updates
+                        // Clear the old tooltip's texts
                         SyncToolTipAll(false);
                         // Unsubscribes before to prevent double unregistrations due to disposal
 						_toolTip.Disposed -= _toolTipDisposedHandler;
@@ -1137,7 +1137,7 @@ namespace JalveVex.Windows.Actions
                     if (_toolTip != null)
                     {
 						_toolTip.Disposed += _toolTipDisposedHandler;
-                        // Restart idle updates
+                        // Set the new tooltip's texts
                         SyncToolTipAll(true);
                     }
                 }
